@@ -1,0 +1,10 @@
+namespace renmeNex
+{
+    /// <summary>
+    /// Ma phan he cua chuong trinh trong tblReports
+    /// </summary>
+    class cControlUI
+    {
+        public const string FLAG = "CAFE";
+    }
+}

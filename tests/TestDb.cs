@@ -31,11 +31,16 @@ namespace renmeNex.Tests
             cSystemLib.change_regional_setting();
         }
 
+        static Exception Failure;
+
         public virtual void Dispose()
         {
+            Exception failure = Failure;
+            Failure = null;
             foreach (Timer t in Pending) t.Dispose();
             Pending.Clear();
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+            if (failure != null) throw new Exception("a dialog's answer failed", failure);
         }
 
         static readonly System.Collections.Generic.List<Timer> Pending = new System.Collections.Generic.List<Timer>();
@@ -65,7 +70,13 @@ namespace renmeNex.Tests
                 Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && match(f));
                 if (form == null) return;
                 timer.Dispose();
-                answer(form);
+                // run outside the timer's tick, so that the answer may open a dialog of its own;
+                // a failure is kept for the test's end, not left to the message loop
+                form.BeginInvoke(new Action(() =>
+                {
+                    try { answer(form); }
+                    catch (Exception ex) { Failure = Failure ?? ex; form.Close(); }
+                }));
             };
             timer.Start();
         }

@@ -52,6 +52,12 @@ namespace renmeNex
             this.lblState.Text = "Bàn " + cKaraoke.m_roomid + " : " + _state + (cCafeLib.isaddfood(cKaraoke.m_roomid) ? ", đã gọi món" : ", chưa gọi món");
         }
 
+        private void btnChangeTable_Click(object sender, EventArgs e)
+        {
+            new FrmChangeTable().ShowDialog();
+            load_tables();
+        }
+
         #region Designer generated code
 
         protected override void Dispose(bool disposing)
@@ -67,6 +73,7 @@ namespace renmeNex
         private DevExpress.XtraGrid.GridControl gridControl1;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
         private DevExpress.XtraEditors.LabelControl lblState;
+        private DevExpress.XtraEditors.SimpleButton btnChangeTable;
         private System.Windows.Forms.StatusStrip statusBar;
         private DevExpress.XtraBars.BarStaticItem barBusy;
         private DevExpress.XtraBars.BarStaticItem barBooked;
@@ -77,6 +84,7 @@ namespace renmeNex
             this.gridControl1 = new DevExpress.XtraGrid.GridControl();
             this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.lblState = new DevExpress.XtraEditors.LabelControl();
+            this.btnChangeTable = new DevExpress.XtraEditors.SimpleButton();
             this.statusBar = new System.Windows.Forms.StatusStrip();
             this.barBusy = new DevExpress.XtraBars.BarStaticItem();
             this.barBooked = new DevExpress.XtraBars.BarStaticItem();
@@ -110,6 +118,15 @@ namespace renmeNex
             this.lblState.Name = "lblState";
             this.lblState.Size = new System.Drawing.Size(260, 40);
             // 
+            // btnChangeTable
+            // 
+            this.btnChangeTable.Location = new System.Drawing.Point(440, 55);
+            this.btnChangeTable.Name = "btnChangeTable";
+            this.btnChangeTable.Size = new System.Drawing.Size(130, 23);
+            this.btnChangeTable.TabIndex = 1;
+            this.btnChangeTable.Text = "Chuyển / Ghép / Hủy bàn";
+            this.btnChangeTable.Click += new System.EventHandler(this.btnChangeTable_Click);
+            // 
             // statusBar
             // 
             this.statusBar.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -123,6 +140,7 @@ namespace renmeNex
             this.ClientSize = new System.Drawing.Size(720, 345);
             this.Controls.Add(this.gridControl1);
             this.Controls.Add(this.lblState);
+            this.Controls.Add(this.btnChangeTable);
             this.Controls.Add(this.statusBar);
             this.Name = "FrmMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

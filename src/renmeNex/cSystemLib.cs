@@ -107,6 +107,17 @@ namespace renmeNex
             }
         }
 
+        /// <summary>
+        /// Hien luoi tim kiem cua cau truy van; gia tri chon nam trong FrmBrowse.strReturn
+        /// </summary>
+        public static void BrowseSearchData(string _sql, OleDbConnection _conn)
+        {
+            da = new OleDbDataAdapter(_sql, _conn);
+            DataTable dt = new DataTable();
+            da.Fill(dt); _conn.Close();
+            new FrmBrowse(dt).ShowDialog();
+        }
+
         public static double ObjCdbl(object _value)
         {
             return _value == null || _value == DBNull.Value || _value.ToString() == "" ? 0 : Convert.ToDouble(_value);

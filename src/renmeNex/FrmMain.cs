@@ -7,6 +7,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraReports.UI;
 
 namespace renmeNex
 {
@@ -52,6 +53,53 @@ namespace renmeNex
             this.lblState.Text = "Bàn " + cKaraoke.m_roomid + " : " + _state + (cCafeLib.isaddfood(cKaraoke.m_roomid) ? ", đã gọi món" : ", chưa gọi món");
         }
 
+        /// <summary>
+        /// In hoa don 80mm, 75mm hoac phieu tam tinh cua so phieu da nhap
+        /// </summary>
+        private void btnInvoice_Click(object sender, EventArgs e)
+        {
+            cStockLib.m_trannum = this.txtTransNum.Text.Trim();
+            if (cSystemLib.GetvaluefromId("tblTransValue", "trans_num", "trans_num", cStockLib.m_trannum, oConn).ToString() == string.Empty)
+            {
+                cSystemLib.NewMsgBox("Không tìm thấy phiếu số '" + cStockLib.m_trannum + "' !", 1);
+                return;
+            }
+            using (XtraReport _rpt = sender == this.btnInv800 ? new inv800() : sender == this.btnInv750 ? (XtraReport)new inv750() : new temp_inv_75())
+                _rpt.ShowPreviewDialog();
+        }
+
+        private void btnOrder580_Click(object sender, EventArgs e)
+        {
+            using (Order580 _rpt = new Order580())
+            {
+                fill_order(_rpt.dataSet1);
+                _rpt.ShowPreviewDialog();
+            }
+        }
+
+        private void btnOrder800_Click(object sender, EventArgs e)
+        {
+            using (Order800 _rpt = new Order800())
+            {
+                fill_order(_rpt.dataSet1);
+                _rpt.ShowPreviewDialog();
+            }
+        }
+
+        /// <summary>
+        /// Cac mon da goi cua ban dang chon vao bang Table1 cua phieu yeu cau
+        /// </summary>
+        private void fill_order(DataSet _ds)
+        {
+            sSql = "SELECT ti.goods_id, gs.full_name, gs.unit AS piceunit, ti.qty, us.Name AS username, ti.id AS table_id "
+                 + "FROM ((tblTableInfo AS ti INNER JOIN tblGoods AS gs ON ti.goods_id = gs.goods_id) "
+                 + "INNER JOIN tblUser AS us ON us.id = ?) WHERE ti.id = ?";
+            da = new OleDbDataAdapter(sSql, oConn);
+            da.SelectCommand.Parameters.AddWithValue("@user_id", cSystemLib.user_id());
+            da.SelectCommand.Parameters.AddWithValue("@id", cKaraoke.m_roomid ?? string.Empty);
+            da.Fill(_ds.Tables["Table1"]); oConn.Close();
+        }
+
         #region Designer generated code
 
         protected override void Dispose(bool disposing)
@@ -71,6 +119,13 @@ namespace renmeNex
         private DevExpress.XtraBars.BarStaticItem barBusy;
         private DevExpress.XtraBars.BarStaticItem barBooked;
         private DevExpress.XtraBars.BarStaticItem barFree;
+        private DevExpress.XtraEditors.LabelControl lblTransNum;
+        private DevExpress.XtraEditors.TextEdit txtTransNum;
+        private DevExpress.XtraEditors.SimpleButton btnInv800;
+        private DevExpress.XtraEditors.SimpleButton btnInv750;
+        private DevExpress.XtraEditors.SimpleButton btnTempInv;
+        private DevExpress.XtraEditors.SimpleButton btnOrder580;
+        private DevExpress.XtraEditors.SimpleButton btnOrder800;
 
         private void InitializeComponent()
         {
@@ -81,6 +136,13 @@ namespace renmeNex
             this.barBusy = new DevExpress.XtraBars.BarStaticItem();
             this.barBooked = new DevExpress.XtraBars.BarStaticItem();
             this.barFree = new DevExpress.XtraBars.BarStaticItem();
+            this.lblTransNum = new DevExpress.XtraEditors.LabelControl();
+            this.txtTransNum = new DevExpress.XtraEditors.TextEdit();
+            this.btnInv800 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnInv750 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnTempInv = new DevExpress.XtraEditors.SimpleButton();
+            this.btnOrder580 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnOrder800 = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
             this.SuspendLayout();
@@ -110,6 +172,67 @@ namespace renmeNex
             this.lblState.Name = "lblState";
             this.lblState.Size = new System.Drawing.Size(260, 40);
             // 
+            // btnOrder580
+            // 
+            this.btnOrder580.Location = new System.Drawing.Point(440, 56);
+            this.btnOrder580.Name = "btnOrder580";
+            this.btnOrder580.Size = new System.Drawing.Size(125, 23);
+            this.btnOrder580.TabIndex = 1;
+            this.btnOrder580.Text = "Phiếu yêu cầu 58mm";
+            this.btnOrder580.Click += new System.EventHandler(this.btnOrder580_Click);
+            // 
+            // btnOrder800
+            // 
+            this.btnOrder800.Location = new System.Drawing.Point(575, 56);
+            this.btnOrder800.Name = "btnOrder800";
+            this.btnOrder800.Size = new System.Drawing.Size(125, 23);
+            this.btnOrder800.TabIndex = 2;
+            this.btnOrder800.Text = "Phiếu yêu cầu 80mm";
+            this.btnOrder800.Click += new System.EventHandler(this.btnOrder800_Click);
+            // 
+            // lblTransNum
+            // 
+            this.lblTransNum.Location = new System.Drawing.Point(440, 110);
+            this.lblTransNum.Name = "lblTransNum";
+            this.lblTransNum.Size = new System.Drawing.Size(60, 20);
+            this.lblTransNum.Text = "Số phiếu :";
+            // 
+            // txtTransNum
+            // 
+            this.txtTransNum.Location = new System.Drawing.Point(505, 107);
+            this.txtTransNum.Name = "txtTransNum";
+            this.txtTransNum.Properties.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtTransNum.Properties.MaxLength = 20;
+            this.txtTransNum.Size = new System.Drawing.Size(195, 20);
+            this.txtTransNum.TabIndex = 3;
+            // 
+            // btnInv800
+            // 
+            this.btnInv800.Location = new System.Drawing.Point(440, 136);
+            this.btnInv800.Name = "btnInv800";
+            this.btnInv800.Size = new System.Drawing.Size(82, 23);
+            this.btnInv800.TabIndex = 4;
+            this.btnInv800.Text = "Hóa đơn 80mm";
+            this.btnInv800.Click += new System.EventHandler(this.btnInvoice_Click);
+            // 
+            // btnInv750
+            // 
+            this.btnInv750.Location = new System.Drawing.Point(529, 136);
+            this.btnInv750.Name = "btnInv750";
+            this.btnInv750.Size = new System.Drawing.Size(82, 23);
+            this.btnInv750.TabIndex = 5;
+            this.btnInv750.Text = "Hóa đơn 75mm";
+            this.btnInv750.Click += new System.EventHandler(this.btnInvoice_Click);
+            // 
+            // btnTempInv
+            // 
+            this.btnTempInv.Location = new System.Drawing.Point(618, 136);
+            this.btnTempInv.Name = "btnTempInv";
+            this.btnTempInv.Size = new System.Drawing.Size(82, 23);
+            this.btnTempInv.TabIndex = 6;
+            this.btnTempInv.Text = "Tạm tính";
+            this.btnTempInv.Click += new System.EventHandler(this.btnInvoice_Click);
+            // 
             // statusBar
             // 
             this.statusBar.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -123,6 +246,13 @@ namespace renmeNex
             this.ClientSize = new System.Drawing.Size(720, 345);
             this.Controls.Add(this.gridControl1);
             this.Controls.Add(this.lblState);
+            this.Controls.Add(this.btnOrder580);
+            this.Controls.Add(this.btnOrder800);
+            this.Controls.Add(this.lblTransNum);
+            this.Controls.Add(this.txtTransNum);
+            this.Controls.Add(this.btnInv800);
+            this.Controls.Add(this.btnInv750);
+            this.Controls.Add(this.btnTempInv);
             this.Controls.Add(this.statusBar);
             this.Name = "FrmMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

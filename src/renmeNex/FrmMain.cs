@@ -59,6 +59,11 @@ namespace renmeNex
             load_tables();
         }
 
+        private void btnReports_Click(object sender, EventArgs e)
+        {
+            new FrmReports().ShowDialog();
+        }
+
         /// <summary>
         /// In hoa don 80mm, 75mm hoac phieu tam tinh cua so phieu da nhap
         /// </summary>
@@ -122,6 +127,7 @@ namespace renmeNex
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
         private DevExpress.XtraEditors.LabelControl lblState;
         private DevExpress.XtraEditors.SimpleButton btnChangeTable;
+        private DevExpress.XtraEditors.SimpleButton btnReports;
         private System.Windows.Forms.StatusStrip statusBar;
         private DevExpress.XtraBars.BarStaticItem barBusy;
         private DevExpress.XtraBars.BarStaticItem barBooked;
@@ -140,6 +146,7 @@ namespace renmeNex
             this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.lblState = new DevExpress.XtraEditors.LabelControl();
             this.btnChangeTable = new DevExpress.XtraEditors.SimpleButton();
+            this.btnReports = new DevExpress.XtraEditors.SimpleButton();
             this.statusBar = new System.Windows.Forms.StatusStrip();
             this.barBusy = new DevExpress.XtraBars.BarStaticItem();
             this.barBooked = new DevExpress.XtraBars.BarStaticItem();
@@ -188,6 +195,15 @@ namespace renmeNex
             this.btnChangeTable.TabIndex = 7;
             this.btnChangeTable.Text = "Chuyển / Ghép / Hủy bàn";
             this.btnChangeTable.Click += new System.EventHandler(this.btnChangeTable_Click);
+            // 
+            // btnReports
+            // 
+            this.btnReports.Location = new System.Drawing.Point(440, 180);
+            this.btnReports.Name = "btnReports";
+            this.btnReports.Size = new System.Drawing.Size(130, 23);
+            this.btnReports.TabIndex = 8;
+            this.btnReports.Text = "Báo cáo";
+            this.btnReports.Click += new System.EventHandler(this.btnReports_Click);
             // 
             // btnOrder580
             // 
@@ -264,6 +280,7 @@ namespace renmeNex
             this.Controls.Add(this.gridControl1);
             this.Controls.Add(this.lblState);
             this.Controls.Add(this.btnChangeTable);
+            this.Controls.Add(this.btnReports);
             this.Controls.Add(this.btnOrder580);
             this.Controls.Add(this.btnOrder800);
             this.Controls.Add(this.lblTransNum);

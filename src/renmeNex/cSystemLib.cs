@@ -4,6 +4,7 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Net.Mail;
 using System.Security.Principal;
 using System.Threading;
 using System.Windows.Forms;
@@ -116,6 +117,23 @@ namespace renmeNex
             DataTable dt = new DataTable();
             da.Fill(dt); _conn.Close();
             new FrmBrowse(dt).ShowDialog();
+        }
+
+        /// <summary>
+        /// Gui thu qua may chu SMTP trong renmeNex.exe.config (system.net/mailSettings), kem tep dinh kem
+        /// </summary>
+        public static void SendMail(string _to, string _subject, string _body, string _attachment, string _address)
+        {
+            using (MailMessage mail = new MailMessage())
+            using (SmtpClient smtp = new SmtpClient())
+            {
+                mail.To.Add(_to);
+                mail.ReplyToList.Add(_address);
+                mail.Subject = _subject;
+                mail.Body = _body;
+                mail.Attachments.Add(new Attachment(_attachment));
+                smtp.Send(mail);
+            }
         }
 
         public static double ObjCdbl(object _value)

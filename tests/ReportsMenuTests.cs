@@ -1,0 +1,29 @@
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace renmeNex.Tests
+{
+    public class ReportsMenuTests : TestDb
+    {
+        [Fact]
+        public void The_menu_enables_only_the_reports_in_the_users_rights()
+        {
+            cSystemLib.m_userid = 2;
+            var menu = new FrmReports();
+            menu.Show();
+            GridView view = Field<GridView>(menu, "gridView1");
+            SimpleButton confirm = Field<SimpleButton>(menu, "btn_Confirm");
+            var enabled = Enumerable.Range(0, view.RowCount).Where(i =>
+            {
+                view.FocusedRowHandle = i;
+                return confirm.Enabled;
+            }).Select(i => view.GetRowCellValue(i, "TT").ToString());
+
+            Assert.Equal(17, view.RowCount);
+            Assert.Equal(new[] { "1", "2", "3", "6", "7", "8" }, enabled.ToArray());
+        }
+    }
+}

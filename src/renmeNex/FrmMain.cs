@@ -65,6 +65,23 @@ namespace renmeNex
         }
 
         /// <summary>
+        /// Gui danh sach phieu thanh toan cua ngay lam viec toi dia chi trong thiet lap m_email
+        /// </summary>
+        private void btnSendMail_Click(object sender, EventArgs e)
+        {
+            string _address = cSystemLib.SysVarValue("m_email").ToString();
+            try
+            {
+                FrmReports.send_postran_mail(_address);
+                cSystemLib.NewMsgBox("Đã gửi danh sách phiếu thanh toán tới " + _address, 1);
+            }
+            catch (Exception ex)
+            {
+                cSystemLib.NewMsgBox("Không gửi được thư : " + ex.Message, 1);
+            }
+        }
+
+        /// <summary>
         /// In hoa don 80mm, 75mm hoac phieu tam tinh cua so phieu da nhap
         /// </summary>
         private void btnInvoice_Click(object sender, EventArgs e)
@@ -128,6 +145,7 @@ namespace renmeNex
         private DevExpress.XtraEditors.LabelControl lblState;
         private DevExpress.XtraEditors.SimpleButton btnChangeTable;
         private DevExpress.XtraEditors.SimpleButton btnReports;
+        private DevExpress.XtraEditors.SimpleButton btnSendMail;
         private System.Windows.Forms.StatusStrip statusBar;
         private DevExpress.XtraBars.BarStaticItem barBusy;
         private DevExpress.XtraBars.BarStaticItem barBooked;
@@ -147,6 +165,7 @@ namespace renmeNex
             this.lblState = new DevExpress.XtraEditors.LabelControl();
             this.btnChangeTable = new DevExpress.XtraEditors.SimpleButton();
             this.btnReports = new DevExpress.XtraEditors.SimpleButton();
+            this.btnSendMail = new DevExpress.XtraEditors.SimpleButton();
             this.statusBar = new System.Windows.Forms.StatusStrip();
             this.barBusy = new DevExpress.XtraBars.BarStaticItem();
             this.barBooked = new DevExpress.XtraBars.BarStaticItem();
@@ -204,6 +223,15 @@ namespace renmeNex
             this.btnReports.TabIndex = 8;
             this.btnReports.Text = "Báo cáo";
             this.btnReports.Click += new System.EventHandler(this.btnReports_Click);
+            // 
+            // btnSendMail
+            // 
+            this.btnSendMail.Location = new System.Drawing.Point(575, 180);
+            this.btnSendMail.Name = "btnSendMail";
+            this.btnSendMail.Size = new System.Drawing.Size(125, 23);
+            this.btnSendMail.TabIndex = 9;
+            this.btnSendMail.Text = "Gửi mail phiếu trong ngày";
+            this.btnSendMail.Click += new System.EventHandler(this.btnSendMail_Click);
             // 
             // btnOrder580
             // 
@@ -281,6 +309,7 @@ namespace renmeNex
             this.Controls.Add(this.lblState);
             this.Controls.Add(this.btnChangeTable);
             this.Controls.Add(this.btnReports);
+            this.Controls.Add(this.btnSendMail);
             this.Controls.Add(this.btnOrder580);
             this.Controls.Add(this.btnOrder800);
             this.Controls.Add(this.lblTransNum);

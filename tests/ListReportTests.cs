@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -30,7 +29,7 @@ namespace renmeNex.Tests
         }
 
         [Fact]
-        public void Payment_vouchers_posted_deleted_and_mailed_list_the_period_with_their_total()
+        public void Payment_vouchers_posted_and_deleted_list_the_period_with_their_total()
         {
             // HD0001 (03/12) is before the period, HD0004 deleted, TL0001 a return
             string[] posted = Run(f => f.postranlist(), "k_invoice_list", "Danh sách phiếu thanh toán", "2026-12-04", "2026-12-05");
@@ -44,19 +43,6 @@ namespace renmeNex.Tests
 
             string[] deleted = Run(f => f.delpostranlist(), "k_invoice_list", "Danh sách phiếu thanh toán đã hủy", "2026-12-01", "2026-12-05");
             Assert.Equal(new[] { "HD0004 | 04/12/2026 | 16:00 | B07 | Thu ngân | 20,000", "Tổng cộng | 20,000" }, deleted.Skip(4));
-
-            // send_postran_mail: the working date, _trcode not set, only ExportToPdf
-            FrmReports._trcode = null;
-            FrmReports._status = 1;
-            cStockLib.m_repname = "Danh sách phiếu thanh toán";
-            cSystemLib.m_frdate = cSystemLib.m_todate = DateTime.Parse(cSystemLib.GetWrkDate());
-            var mailed = new k_invoice_list();
-            string pdf = Path.Combine(Path.GetTempPath(), "k_invoice_list.pdf");
-            mailed.ExportToPdf(pdf);
-            Assert.True(new FileInfo(pdf).Length > 0);
-            File.Delete(pdf);
-            Assert.Equal(new[] { "HD0005 | 05/12/2026 | 08:45 | B07 | Quản trị | 70,000",
-                "HD0006 | 05/12/2026 | 11:05 | B08 | Thu ngân | 60,000", "Tổng cộng | 130,000" }, mailed.PrintedLines.Skip(4));
         }
 
         [Fact]

@@ -702,6 +702,7 @@ namespace renmeNex
             cSystemLib.m_frdate = DateTime.Parse(cSystemLib.GetWrkDate());
             cSystemLib.m_todate = DateTime.Parse(cSystemLib.GetWrkDate());
             _status = 1;
+            _trcode = "00";
             cStockLib.m_repname = "Danh sách phiếu thanh toán";
             FrmLogIn._islicense = true;
             renmeNex.k_invoice_list _rpt = new renmeNex.k_invoice_list();

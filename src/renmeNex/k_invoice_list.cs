@@ -45,14 +45,13 @@ namespace renmeNex
             Lbl_CompName.Text = cSecurity.DecryptMd5(cSystemLib.SysVarValue("m_name").ToString(), cSecurity.passEncrypt);
             Lbl_Title.Text = cStockLib.m_repname;
             Lbl_Period.Text = string.Format("Từ ngày {0:dd/MM/yyyy} đến ngày {1:dd/MM/yyyy}", cSystemLib.m_frdate, cSystemLib.m_todate);
-            // send_postran_mail does not set _trcode: payment vouchers are sales
             string strSQL = "SELECT inv.trans_num, inv.tran_date, inv.tran_time, inv.table_id, us.Name, "
                           + " (inv.amount + inv.fee_amt + inv.vat_amt) AS lastamt "
                           + " FROM (tblTransValue AS inv INNER JOIN tblUser AS us ON inv.user_id = us.id) "
                           + " WHERE inv.trans_code = ? AND inv.status = ? AND inv.tran_date >= ? AND inv.tran_date <= ? "
                           + " ORDER BY inv.tran_date, inv.trans_num";
             da = new OleDbDataAdapter(strSQL, oConn);
-            da.SelectCommand.Parameters.AddWithValue("@trans_code", FrmReports._trcode ?? "00");
+            da.SelectCommand.Parameters.AddWithValue("@trans_code", FrmReports._trcode);
             da.SelectCommand.Parameters.AddWithValue("@status", FrmReports._status);
             da.SelectCommand.Parameters.AddWithValue("@frdate", cSystemLib.m_frdate);
             da.SelectCommand.Parameters.AddWithValue("@todate", cSystemLib.m_todate);

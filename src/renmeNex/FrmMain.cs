@@ -230,7 +230,7 @@ namespace renmeNex
             this.btnSendMail.Name = "btnSendMail";
             this.btnSendMail.Size = new System.Drawing.Size(125, 23);
             this.btnSendMail.TabIndex = 9;
-            this.btnSendMail.Text = "Gửi mail phiếu trong ngày";
+            this.btnSendMail.Text = "Gửi mail phiếu ngày";
             this.btnSendMail.Click += new System.EventHandler(this.btnSendMail_Click);
             // 
             // btnOrder580

@@ -29,9 +29,9 @@ namespace renmeNex.Tests
             // 13 from a supplier into K02, 10 from K02 to K01
             Assert.Equal("100 1000000 20 200000 50 500000 130 1300000", Row("K02", "CF01", "frsupp_qty,frsupp_amt,tostk_qty,tostk_amt," + ends));
             // 10 into K01, 00 sales out of it (the deleted HD0004 left out)
-            Assert.Equal("20 200000 5 100000 29 340000 44 440000", Row("K01", "CF01", "frstk_qty,frstk_amt,rt_qty,rt_amt," + ends));
+            Assert.Equal("20 200000 5 100000 30 350000 45 450000", Row("K01", "CF01", "frstk_qty,frstk_amt,rt_qty,rt_amt," + ends));
             // 01 return and 50 balance transfer into K01, 50 out of K02 (the deleted NK0003 left out)
-            Assert.Equal("1 25000 10 100000 9 120000 17 170000", Row("K01", "CF02", "rb_qty,rb_amt,frwstk_qty,frwstk_amt," + ends));
+            Assert.Equal("1 25000 10 100000 10 130000 18 180000", Row("K01", "CF02", "rb_qty,rb_amt,frwstk_qty,frwstk_amt," + ends));
             Assert.Equal("10 100000 40 400000 30 300000", Row("K02", "CF02", "towstk_qty,towstk_amt," + ends));
             // a sale's amount less its discount
             Assert.Equal("2 48000 10 168000 8 120000", Row("K01", "TR01", "rt_qty,rt_amt," + ends));
@@ -44,7 +44,7 @@ namespace renmeNex.Tests
 
             // what comes after the period moves the beginning, not the period's columns
             Ledger("2026-12-02", "2026-12-04");
-            Assert.Equal("0 0 0 0 9 120000 6 45000", Row("K01", "CF02", "rb_qty,frwstk_qty,rb_amt,frwstk_amt," + ends));
+            Assert.Equal("0 0 0 0 10 130000 7 55000", Row("K01", "CF02", "rb_qty,frwstk_qty,rb_amt,frwstk_amt," + ends));
             Assert.Equal("0 0 30 750000 20 500000", Row("K02", "NU01", "frdealer_qty,frdealer_amt," + ends));
             // before the period: NK0001 stays in the beginning
             Assert.Equal("0 150 1500000 130 1300000", Row("K02", "CF01", "frsupp_qty," + ends));

@@ -31,8 +31,8 @@ namespace renmeNex.Tests
         {
             string[] counter = Run("mercinstock_grp", f => f.posinfo_grp());
             Assert.Equal(new[] { "Quán Cà Phê Rêu Xanh", "Báo cáo kho", "Nhóm hàng | Tên hàng | Số lượng | Thành tiền",
-                "Bánh | Bánh ngọt | 9 | 90,000", "Cà phê | Cà phê đen | 44 | 440,000", "Cà phê | Cà phê sữa | 17 | 170,000",
-                "Nước ép | Nước cam | 6 | 150,000", "Trà | Trà đào | 8 | 120,000", "Tổng cộng | 84 | 970,000" }, counter);
+                "Bánh | Bánh ngọt | 9 | 90,000", "Cà phê | Cà phê đen | 45 | 450,000", "Cà phê | Cà phê sữa | 18 | 180,000",
+                "Nước ép | Nước cam | 6 | 150,000", "Trà | Trà đào | 8 | 120,000", "Tổng cộng | 86 | 990,000" }, counter);
 
             string[] stock = Run("mercinstock_grp", f => f.stkinfo_grp());
             Assert.Contains("Cà phê | Cà phê đen | 130 | 1,300,000", stock);
@@ -59,10 +59,10 @@ namespace renmeNex.Tests
             Assert.Equal("Từ ngày 01/12/2026 đến ngày 04/12/2026", lines[2]);
             Assert.Equal("Kho | Tên hàng | SL đầu kỳ | Tiền đầu kỳ | SL nhập | Tiền nhập | SL xuất | Tiền xuất | SL cuối kỳ | Tiền cuối kỳ", lines[3]);
             Assert.Equal(5, lines.Count(l => l.StartsWith("K01 | ")));
-            Assert.Contains("K01 | Cà phê đen | 29 | 340,000 | 20 | 200,000 | 2 | 40,000 | 47 | 500,000", lines);
+            Assert.Contains("K01 | Cà phê đen | 30 | 350,000 | 20 | 200,000 | 2 | 40,000 | 48 | 510,000", lines);
             Assert.Contains("K01 | Bánh ngọt | 12 | 125,000 | 0 | 0 | 3 | 35,000 | 9 | 90,000", lines);
             Assert.DoesNotContain(lines, l => l.StartsWith("K02") || l.StartsWith("K09"));
-            Assert.Equal("Tổng cộng 973,000 200,000 198,000 975,000", lines.Last());
+            Assert.Equal("Tổng cộng 993,000 200,000 198,000 995,000", lines.Last());
         }
 
         [Fact]

@@ -7,7 +7,7 @@ using DevExpress.XtraPrinting;
 namespace renmeNex
 {
     /// <summary>
-    /// Ton hien tai cua cac kho co loai FrmReports._stktype, theo nhom hang
+    /// Ton hien tai cua cac kho co loai FrmReports._stktype, theo nhom hang; mercinstock_supp theo nha cung cap
     /// </summary>
     public class mercinstock_grp : DevExpress.XtraReports.UI.XtraReport
     {
@@ -32,10 +32,22 @@ namespace renmeNex
         private DevExpress.XtraReports.UI.XRTableCell colTotalAmt;
         private System.ComponentModel.IContainer components = null;
         private OleDbConnection oConn = new OleDbConnection(cSystemLib.strOLEDBconn);
+        private readonly string grpTable;
+        private readonly string grpKey;
 
-        public mercinstock_grp()
+        public mercinstock_grp() : this("tblGroup", "grp_id", "Nhóm hàng")
         {
+        }
+
+        /// <summary>
+        /// Bao cao gom theo bang _table (khoa _key cua tblGoods), cot dau mang tieu de _caption
+        /// </summary>
+        protected mercinstock_grp(string _table, string _key, string _caption)
+        {
+            grpTable = _table;
+            grpKey = _key;
             InitializeComponent();
+            this.rowCaption.Cells[0].Text = _caption;
         }
 
         private void mercinstock_grp_BeforePrint(object sender, PrintEventArgs e)
@@ -47,10 +59,10 @@ namespace renmeNex
                           + " SUM(stk.begin_amt + stk.imp_amt - stk.exp_amt) AS amount "
                           + " FROM ((tblStockInfo AS stk INNER JOIN tblStore AS st ON stk.id = st.id) "
                           + " INNER JOIN tblGoods AS gs ON stk.goods_id = gs.goods_id) "
-                          + " INNER JOIN tblGroup AS grp ON gs.grp_id = grp.grp_id "
+                          + " INNER JOIN " + grpTable + " AS grp ON gs." + grpKey + " = grp." + grpKey
                           + " WHERE st.[type] = ? "
-                          + " GROUP BY grp.grp_id, grp.description, gs.goods_id, gs.full_name "
-                          + " ORDER BY grp.grp_id, gs.goods_id";
+                          + " GROUP BY grp." + grpKey + ", grp.description, gs.goods_id, gs.full_name "
+                          + " ORDER BY grp." + grpKey + ", gs.goods_id";
             da = new OleDbDataAdapter(strSQL, oConn);
             da.SelectCommand.Parameters.AddWithValue("@type", FrmReports._stktype ?? "");
             using (DataSet data = new DataSet())
@@ -124,7 +136,7 @@ namespace renmeNex
             // PageHeader: column captions
             // 
             this.rowCaption.Cells.AddRange(new XRTableCell[] {
-                new XRTableCell { Text = "Nhóm hàng", Weight = 1.5 },
+                new XRTableCell { Weight = 1.5 },
                 new XRTableCell { Text = "Tên hàng", Weight = 2 },
                 new XRTableCell { Text = "Số lượng", Weight = 1, TextAlignment = TextAlignment.MiddleRight },
                 new XRTableCell { Text = "Thành tiền", Weight = 1.5, TextAlignment = TextAlignment.MiddleRight } });

@@ -7,7 +7,7 @@ using DevExpress.XtraReports.UI;
 namespace renmeNex
 {
     /// <summary>
-    /// Doanh so ban hang trong ky theo nhom hang (giay A4)
+    /// Doanh so ban hang trong ky theo nhom hang (giay A4); saledetail_supp gom theo nha cung cap
     /// </summary>
     public class saledetail_grp : DevExpress.XtraReports.UI.XtraReport
     {
@@ -34,10 +34,22 @@ namespace renmeNex
         private DevExpress.XtraReports.UI.XRTableRow rowTotal;
         private DevExpress.XtraReports.UI.XRTableCell Lbl_TotalQty;
         private DevExpress.XtraReports.UI.XRTableCell Lbl_TotalAmt;
+        private readonly string grpTable;
+        private readonly string grpKey;
 
-        public saledetail_grp()
+        public saledetail_grp() : this("tblGroup", "grp_id", "Nhóm hàng")
         {
+        }
+
+        /// <summary>
+        /// Bao cao gom theo bang _table (khoa _key cua tblGoods), cot dau mang tieu de _caption
+        /// </summary>
+        protected saledetail_grp(string _table, string _key, string _caption)
+        {
+            grpTable = _table;
+            grpKey = _key;
             InitializeComponent();
+            this.rowCaption.Cells[0].Text = _caption;
         }
 
         private void saledetail_grp_BeforePrint(object sender, PrintEventArgs e)
@@ -47,7 +59,7 @@ namespace renmeNex
             Lbl_Period.Text = "Từ ngày " + cSystemLib.m_frdate.ToString("dd/MM/yyyy") + " đến ngày " + cSystemLib.m_todate.ToString("dd/MM/yyyy");
             string strSQL = "SELECT gp.description AS grp_name, ptr.goods_id, gs.full_name, SUM(ptr.qty) AS qty, SUM(ptr.amount) AS amount "
                           + " FROM ((tblTransaction AS ptr INNER JOIN tblGoods AS gs ON ptr.goods_id = gs.goods_id) "
-                          + " INNER JOIN tblGroup AS gp ON gs.grp_id = gp.grp_id) "
+                          + " INNER JOIN " + grpTable + " AS gp ON gs." + grpKey + " = gp." + grpKey + ") "
                           + " WHERE ptr.trans_code = '00' AND ptr.status = 1 AND ptr.tran_date >= ? AND ptr.tran_date <= ? "
                           + " GROUP BY gp.description, ptr.goods_id, gs.full_name ORDER BY gp.description, ptr.goods_id";
             da = new OleDbDataAdapter(strSQL, oConn);
@@ -129,7 +141,7 @@ namespace renmeNex
             // 
             // PageHeader: column captions
             // 
-            this.rowCaption.Cells.AddRange(new XRTableCell[] { Cell("Nhóm hàng", 0.8, false), Cell("Mã hàng", 0.4, false),
+            this.rowCaption.Cells.AddRange(new XRTableCell[] { Cell("", 0.8, false), Cell("Mã hàng", 0.4, false),
                 Cell("Tên hàng", 1.0, false), Cell("Số lượng", 0.4, true), Cell("Thành tiền", 0.6, true) });
             this.rowCaption.Weight = 1;
             this.tblCaption.Rows.Add(this.rowCaption);

@@ -61,11 +61,6 @@ namespace System.Data.OleDb
             using (SqliteCommand cmd = Build()) return cmd.ExecuteNonQuery();
         }
 
-        public object ExecuteScalar()
-        {
-            using (SqliteCommand cmd = Build()) return cmd.ExecuteScalar();
-        }
-
         public void Dispose() { }
     }
 

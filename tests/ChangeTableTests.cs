@@ -75,6 +75,7 @@ namespace renmeNex.Tests
             Assert.Equal("Bàn có khách : 2", Field<BarStaticItem>(main, "barBusy").Caption);
             Assert.Equal("Bàn chưa nhận khách : 5", Field<BarStaticItem>(main, "barFree").Caption);
             Assert.Equal("Bàn B01 : Bàn trống, chưa gọi món", Field<LabelControl>(main, "lblState").Text);
+            Assert.Equal(DBNull.Value, Field<GridView>(main, "gridView1").GetRowCellValue(0, "Giờ vào"));
         }
 
         [Fact]

@@ -16,7 +16,7 @@ namespace renmeNex.Tests
         {
             cStockLib.m_trannum = trannum;
             report.CreateDocument(false);
-            return report.PrintedLines.ToArray();
+            return ((System.Collections.Generic.List<string>)typeof(XtraReport).GetField("lines", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(report)).ToArray();
         }
 
         /// <summary>Opens the main screen as admin on the table at that row, clicks the button and returns the preview's lines.</summary>

@@ -1,6 +1,9 @@
+using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
@@ -24,6 +27,14 @@ namespace renmeNex.Tests
 
             Assert.Equal(17, view.RowCount);
             Assert.Equal(new[] { "1", "2", "3", "6", "7", "8" }, enabled.ToArray());
+            // a report outside the rights is drawn grey, an allowed one is not
+            DataGridView grid = Field<GridControl>(menu, "gridControl1").Grid;
+            var colours = new Dictionary<int, Color>();
+            grid.CellFormatting += (s, e) => colours[e.RowIndex] = e.CellStyle.ForeColor;
+            _ = grid.Rows[3].Cells[0].FormattedValue;
+            _ = grid.Rows[0].Cells[0].FormattedValue;
+            Assert.Equal(Color.Gray, colours[3]);
+            Assert.NotEqual(Color.Gray, colours[0]);
         }
     }
 }

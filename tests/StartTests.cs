@@ -23,6 +23,7 @@ namespace renmeNex.Tests
             cSystemLib.m_userid = 0;
             FrmLogIn login = LogIn("thungan", "456");
             string busy = null, booked = null, free = null, state = null;
+            bool changeOffered = true;
             WhenShown("FrmMain", main =>
             {
                 busy = Field<BarStaticItem>(main, "barBusy").Caption;
@@ -30,6 +31,7 @@ namespace renmeNex.Tests
                 free = Field<BarStaticItem>(main, "barFree").Caption;
                 Field<GridView>(main, "gridView1").FocusedRowHandle = 2;
                 state = Field<LabelControl>(main, "lblState").Text;
+                changeOffered = Field<SimpleButton>(main, "btnChangeTable").Enabled;
                 main.Close();
             });
             Field<SimpleButton>(login, "btnLogIn").PerformClick();
@@ -39,6 +41,7 @@ namespace renmeNex.Tests
             Assert.Equal("Bàn khách đặt : 1", booked);
             Assert.Equal("Bàn chưa nhận khách : 5", free);
             Assert.Equal("Bàn B03 : Khách đặt, chưa gọi món", state);
+            Assert.False(changeOffered);
             Assert.True(login.IsDisposed);
         }
 

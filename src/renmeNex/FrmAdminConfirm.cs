@@ -69,7 +69,7 @@ namespace renmeNex
             // 
             this.txtPassword.Location = new System.Drawing.Point(130, 15);
             this.txtPassword.Name = "txtPassword";
-            this.txtPassword.PasswordChar = '*';
+            this.txtPassword.Properties.PasswordChar = '*';
             this.txtPassword.Size = new System.Drawing.Size(130, 20);
             this.txtPassword.TabIndex = 0;
             // 

@@ -107,7 +107,7 @@ namespace renmeNex
             // 
             this.txtPassword.Location = new System.Drawing.Point(115, 50);
             this.txtPassword.Name = "txtPassword";
-            this.txtPassword.PasswordChar = '*';
+            this.txtPassword.Properties.PasswordChar = '*';
             this.txtPassword.Size = new System.Drawing.Size(160, 20);
             this.txtPassword.TabIndex = 1;
             // 

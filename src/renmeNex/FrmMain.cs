@@ -33,7 +33,7 @@ namespace renmeNex
         /// </summary>
         private void load_tables()
         {
-            sSql = "SELECT id AS [Mã số], description AS [Diễn giải], check_in AS [Giờ vào] FROM tblTable WHERE status = 1 ORDER BY id";
+            sSql = "SELECT id AS [Mã số], description AS [Diễn giải], IIf(isbusy = 1, check_in, Null) AS [Giờ vào] FROM tblTable WHERE status = 1 ORDER BY id";
             da = new OleDbDataAdapter(sSql, oConn);
             DataTable dt = new DataTable();
             da.Fill(dt); oConn.Close();
@@ -48,6 +48,7 @@ namespace renmeNex
         {
             object _id = this.gridView1.GetRowCellValue(e.FocusedRowHandle, "Mã số");
             cKaraoke.m_roomid = _id == null ? null : _id.ToString();
+            this.btnChangeTable.Enabled = cKaraoke.m_roomid != null && cCafeLib.isbusy(cKaraoke.m_roomid);
             if (cKaraoke.m_roomid == null) { this.lblState.Text = string.Empty; return; }
             string _state = cCafeLib.isbusy(cKaraoke.m_roomid) ? "Có khách" : cCafeLib.isbookeded(cKaraoke.m_roomid) ? "Khách đặt" : "Bàn trống";
             this.lblState.Text = "Bàn " + cKaraoke.m_roomid + " : " + _state + (cCafeLib.isaddfood(cKaraoke.m_roomid) ? ", đã gọi món" : ", chưa gọi món");

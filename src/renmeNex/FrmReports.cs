@@ -107,7 +107,7 @@ namespace renmeNex
             this.gridView1.Columns["status"].Visible = false;
 
             StyleFormatCondition styleFormat = null;
-            styleFormat = new StyleFormatCondition(DevExpress.XtraGrid.FormatConditionEnum.Equal, this.gridView1.Columns["checked"],null,false);
+            styleFormat = new StyleFormatCondition(DevExpress.XtraGrid.FormatConditionEnum.Equal, this.gridView1.Columns["Trạng thái"],null,false);
             styleFormat.Appearance.ForeColor = System.Drawing.Color.Gray;
             this.gridView1.FormatConditions.Add(styleFormat);
             styleFormat.ApplyToRow = true;

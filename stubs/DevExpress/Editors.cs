@@ -17,7 +17,6 @@ namespace DevExpress.Utils
         public bool UseFont { get; set; }
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
-        public bool UseTextOptions { get; set; }
     }
 
     public class AppearanceObject
@@ -74,10 +73,18 @@ namespace DevExpress.XtraEditors
 
     public class LabelControl : Label
     {
-        public LabelControl() { Appearance = new AppearanceObject(this); }
+        private LabelAutoSizeMode autoSizeMode;
+
+        public LabelControl() { Appearance = new AppearanceObject(this); AutoSize = true; }
 
         public AppearanceObject Appearance { get; }
-        public LabelAutoSizeMode AutoSizeMode { get; set; }
+
+        /// <summary>A label sizes itself to its text unless None.</summary>
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get { return autoSizeMode; }
+            set { autoSizeMode = value; AutoSize = value != LabelAutoSizeMode.None; }
+        }
         public new BorderStyles BorderStyle { get; set; }
     }
 
@@ -92,6 +99,7 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; }
         public CharacterCasing CharacterCasing { get { return owner.CharacterCasing; } set { owner.CharacterCasing = value; } }
         public int MaxLength { get { return owner.MaxLength; } set { owner.MaxLength = value; } }
+        public char PasswordChar { get { return owner.PasswordChar; } set { owner.PasswordChar = value; } }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -105,7 +113,6 @@ namespace DevExpress.XtraEditors
         }
 
         public RepositoryItemTextEdit Properties { get; }
-        public object EditValue { get { return Text; } set { Text = value == null ? "" : value.ToString(); } }
         public bool EnterMoveNextControl { get; set; }
         public string ToolTip { get; set; }
         public string ToolTipTitle { get; set; }

@@ -108,12 +108,8 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
-        {
-            PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle;
-        }
+        public FocusedRowChangedEventArgs(int focusedRowHandle) { FocusedRowHandle = focusedRowHandle; }
 
-        public int PrevFocusedRowHandle { get; }
         public int FocusedRowHandle { get; }
     }
 
@@ -163,6 +159,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 value.MainView = this;
                 value.Grid.CurrentCellChanged += (s, e) => SetFocused(value.Grid.CurrentCell == null ? -1 : value.Grid.CurrentCell.RowIndex);
                 value.Grid.DataBindingComplete += (s, e) => ApplyColumns();
+                value.Grid.CellFormatting += (s, e) => ApplyConditions(e);
             }
         }
 
@@ -217,12 +214,23 @@ namespace DevExpress.XtraGrid.Views.Grid
                 column.Visible = !Hidden.Contains(column.DataPropertyName);
         }
 
+        /// <summary>The appearance of each equal-to condition met by the row, on its column or the whole row.</summary>
+        private void ApplyConditions(DataGridViewCellFormattingEventArgs e)
+        {
+            foreach (StyleFormatCondition condition in FormatConditions)
+            {
+                if (condition.Condition != FormatConditionEnum.Equal || condition.Column == null) continue;
+                if (!condition.ApplyToRow && gridControl.Grid.Columns[e.ColumnIndex].DataPropertyName != condition.Column.FieldName) continue;
+                if (Equals(GetRowCellValue(e.RowIndex, condition.Column.FieldName), condition.Value1))
+                    e.CellStyle.ForeColor = condition.Appearance.ForeColor;
+            }
+        }
+
         private void SetFocused(int rowHandle)
         {
             if (rowHandle == focused) return;
-            int previous = focused;
             focused = rowHandle;
-            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, rowHandle));
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(rowHandle));
         }
     }
 }

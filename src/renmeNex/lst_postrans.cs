@@ -1,178 +1,34 @@
-using System;
-using System.Data;
 using System.Data.OleDb;
-using System.Drawing.Printing;
-using DevExpress.XtraReports.UI;
 
 namespace renmeNex
 {
     /// <summary>
     /// Danh sach dong giao dich (tblTransaction) cua FrmReports._trcode, _status trong ky (hang tra lai: 01)
     /// </summary>
-    public class lst_postrans : DevExpress.XtraReports.UI.XtraReport
+    public class lst_postrans : list_report
     {
-        private OleDbDataAdapter da;
-        private OleDbConnection oConn = new OleDbConnection(cSystemLib.strOLEDBconn);
-        private System.ComponentModel.IContainer components = null;
-        private DevExpress.XtraReports.UI.ReportHeaderBand ReportHeader;
-        private DevExpress.XtraReports.UI.PageHeaderBand PageHeader;
-        private DevExpress.XtraReports.UI.DetailBand Detail;
-        private DevExpress.XtraReports.UI.ReportFooterBand ReportFooter;
-        private DevExpress.XtraReports.UI.XRLabel Lbl_CompName;
-        private DevExpress.XtraReports.UI.XRLabel Lbl_Title;
-        private DevExpress.XtraReports.UI.XRLabel Lbl_Period;
-        private DevExpress.XtraReports.UI.XRTable xrTable1;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow1;
-        private DevExpress.XtraReports.UI.XRTable xrTable2;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow2;
-        private DevExpress.XtraReports.UI.XRTableCell colTransNum;
-        private DevExpress.XtraReports.UI.XRTableCell colDate;
-        private DevExpress.XtraReports.UI.XRTableCell colName;
-        private DevExpress.XtraReports.UI.XRTableCell colQty;
-        private DevExpress.XtraReports.UI.XRTableCell colAmount;
-        private DevExpress.XtraReports.UI.XRTable xrTable3;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow3;
-        private DevExpress.XtraReports.UI.XRTableCell Lbl_TotalQty;
-        private DevExpress.XtraReports.UI.XRTableCell Lbl_TotalAmt;
-
-        public lst_postrans()
+        public lst_postrans() : base(750F)
         {
-            InitializeComponent();
+            Column("Số phiếu", "trans_num", 1);
+            Column("Ngày", "tran_date", 1, "{0:dd/MM/yyyy}");
+            Column("Tên hàng", "full_name", 2);
+            Column("SL", "qty", 0.6, "{0:n0}");
+            Column("Thành tiền", "amount", 1.2, "{0:n0}");
+            Totals("qty", "amount");
         }
 
-        private void lst_postrans_BeforePrint(object sender, PrintEventArgs e)
+        internal override OleDbDataAdapter Query(OleDbConnection oConn)
         {
-            Lbl_CompName.Text = cSecurity.DecryptMd5(cSystemLib.SysVarValue("m_name").ToString(), cSecurity.passEncrypt);
-            Lbl_Title.Text = cStockLib.m_repname;
-            Lbl_Period.Text = string.Format("Từ ngày {0:dd/MM/yyyy} đến ngày {1:dd/MM/yyyy}", cSystemLib.m_frdate, cSystemLib.m_todate);
             string strSQL = "SELECT ptr.trans_num, ptr.tran_date, gs.full_name, ptr.qty, ptr.amount "
                           + " FROM (tblTransaction AS ptr INNER JOIN tblGoods AS gs ON ptr.goods_id = gs.goods_id) "
                           + " WHERE ptr.trans_code = ? AND ptr.status = ? AND ptr.tran_date >= ? AND ptr.tran_date <= ? "
                           + " ORDER BY ptr.tran_date, ptr.trans_num";
-            da = new OleDbDataAdapter(strSQL, oConn);
+            OleDbDataAdapter da = new OleDbDataAdapter(strSQL, oConn);
             da.SelectCommand.Parameters.AddWithValue("@trans_code", FrmReports._trcode);
             da.SelectCommand.Parameters.AddWithValue("@status", FrmReports._status);
             da.SelectCommand.Parameters.AddWithValue("@frdate", cSystemLib.m_frdate);
             da.SelectCommand.Parameters.AddWithValue("@todate", cSystemLib.m_todate);
-            using (DataSet data = new DataSet())
-            {
-                da.Fill(data);
-                oConn.Close();
-                this.DataAdapter = da;
-                this.DataSource = data.Tables[0];
-                colTransNum.DataBindings.Add("Text", this.DataSource, "trans_num", "");
-                colDate.DataBindings.Add("Text", this.DataSource, "tran_date", "{0:dd/MM/yyyy}");
-                colName.DataBindings.Add("Text", this.DataSource, "full_name", "");
-                colQty.DataBindings.Add("Text", this.DataSource, "qty", "{0:n0}");
-                colAmount.DataBindings.Add("Text", this.DataSource, "amount", "{0:n0}");
-                Lbl_TotalQty.DataBindings.Add("Text", this.DataSource, "qty", "{0:n0}");
-                Lbl_TotalAmt.DataBindings.Add("Text", this.DataSource, "amount", "{0:n0}");
-                XRSummary xrSummary1 = new XRSummary();
-                xrSummary1.Running = SummaryRunning.Report;
-                xrSummary1.FormatString = "{0:n0}";
-                Lbl_TotalQty.Summary = xrSummary1;
-                XRSummary xrSummary2 = new XRSummary();
-                xrSummary2.Running = SummaryRunning.Report;
-                xrSummary2.FormatString = "{0:n0}";
-                Lbl_TotalAmt.Summary = xrSummary2;
-            }
+            return da;
         }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        #region Designer generated code
-
-        private void InitializeComponent()
-        {
-            this.ReportHeader = new DevExpress.XtraReports.UI.ReportHeaderBand();
-            this.PageHeader = new DevExpress.XtraReports.UI.PageHeaderBand();
-            this.Detail = new DevExpress.XtraReports.UI.DetailBand();
-            this.ReportFooter = new DevExpress.XtraReports.UI.ReportFooterBand();
-            this.Lbl_CompName = new DevExpress.XtraReports.UI.XRLabel();
-            this.Lbl_Title = new DevExpress.XtraReports.UI.XRLabel();
-            this.Lbl_Period = new DevExpress.XtraReports.UI.XRLabel();
-            this.xrTable1 = new DevExpress.XtraReports.UI.XRTable();
-            this.xrTableRow1 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.xrTable2 = new DevExpress.XtraReports.UI.XRTable();
-            this.xrTableRow2 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.colTransNum = new DevExpress.XtraReports.UI.XRTableCell();
-            this.colDate = new DevExpress.XtraReports.UI.XRTableCell();
-            this.colName = new DevExpress.XtraReports.UI.XRTableCell();
-            this.colQty = new DevExpress.XtraReports.UI.XRTableCell();
-            this.colAmount = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTable3 = new DevExpress.XtraReports.UI.XRTable();
-            this.xrTableRow3 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.Lbl_TotalQty = new DevExpress.XtraReports.UI.XRTableCell();
-            this.Lbl_TotalAmt = new DevExpress.XtraReports.UI.XRTableCell();
-            // ReportHeader: company, title, period
-            this.ReportHeader.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { this.Lbl_CompName, this.Lbl_Title, this.Lbl_Period });
-            this.ReportHeader.HeightF = 100F;
-            this.Lbl_CompName.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
-            this.Lbl_CompName.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
-            this.Lbl_CompName.SizeF = new System.Drawing.SizeF(750F, 25F);
-            this.Lbl_Title.Font = new System.Drawing.Font("Tahoma", 14.25F, System.Drawing.FontStyle.Bold);
-            this.Lbl_Title.LocationFloat = new DevExpress.Utils.PointFloat(0F, 35F);
-            this.Lbl_Title.SizeF = new System.Drawing.SizeF(750F, 30F);
-            this.Lbl_Title.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            this.Lbl_Period.LocationFloat = new DevExpress.Utils.PointFloat(0F, 70F);
-            this.Lbl_Period.SizeF = new System.Drawing.SizeF(750F, 25F);
-            this.Lbl_Period.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            // PageHeader: column captions
-            this.PageHeader.Controls.Add(this.xrTable1);
-            this.PageHeader.HeightF = 25F;
-            this.xrTable1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.xrTable1.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
-            this.xrTable1.SizeF = new System.Drawing.SizeF(750F, 25F);
-            this.xrTable1.Rows.Add(this.xrTableRow1);
-            this.xrTableRow1.Weight = 1;
-            this.xrTableRow1.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
-                new XRTableCell { Text = "Số phiếu", Weight = 1 }, new XRTableCell { Text = "Ngày", Weight = 1 },
-                new XRTableCell { Text = "Tên hàng", Weight = 2 },
-                new XRTableCell { Text = "SL", Weight = 0.6, TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight },
-                new XRTableCell { Text = "Thành tiền", Weight = 1.2, TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight } });
-            // Detail: one transaction line a line
-            this.Detail.Controls.Add(this.xrTable2);
-            this.Detail.HeightF = 25F;
-            this.xrTable2.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
-            this.xrTable2.SizeF = new System.Drawing.SizeF(750F, 25F);
-            this.xrTable2.Rows.Add(this.xrTableRow2);
-            this.xrTableRow2.Weight = 1;
-            this.xrTableRow2.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
-                this.colTransNum, this.colDate, this.colName, this.colQty, this.colAmount });
-            this.colTransNum.Weight = 1;
-            this.colDate.Weight = 1;
-            this.colName.Weight = 2;
-            this.colQty.Weight = 0.6;
-            this.colQty.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-            this.colAmount.Weight = 1.2;
-            this.colAmount.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-            // ReportFooter: totals
-            this.ReportFooter.Controls.Add(this.xrTable3);
-            this.ReportFooter.HeightF = 25F;
-            this.xrTable3.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.xrTable3.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
-            this.xrTable3.SizeF = new System.Drawing.SizeF(750F, 25F);
-            this.xrTable3.Rows.Add(this.xrTableRow3);
-            this.xrTableRow3.Weight = 1;
-            this.xrTableRow3.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
-                new XRTableCell { Text = "Tổng cộng", Weight = 4 }, this.Lbl_TotalQty, this.Lbl_TotalAmt });
-            this.Lbl_TotalQty.Weight = 0.6;
-            this.Lbl_TotalQty.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-            this.Lbl_TotalAmt.Weight = 1.2;
-            this.Lbl_TotalAmt.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-            // lst_postrans
-            this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { this.ReportHeader, this.PageHeader, this.Detail, this.ReportFooter });
-            this.Margins = new System.Drawing.Printing.Margins(40, 37, 50, 50);
-            this.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.lst_postrans_BeforePrint);
-        }
-
-        #endregion
     }
 }

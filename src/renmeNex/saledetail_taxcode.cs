@@ -1,182 +1,35 @@
-using System;
-using System.Data;
 using System.Data.OleDb;
-using System.Drawing.Printing;
-using DevExpress.XtraReports.UI;
 
 namespace renmeNex
 {
     /// <summary>
     /// Doanh so ban hang trong ky theo ma thue, co thue GTGT (giay A4)
     /// </summary>
-    public class saledetail_taxcode : DevExpress.XtraReports.UI.XtraReport
+    public class saledetail_taxcode : list_report
     {
-        private OleDbConnection oConn = new OleDbConnection(cSystemLib.strOLEDBconn);
-        private OleDbDataAdapter da;
-        private System.ComponentModel.IContainer components = null;
-        private DevExpress.XtraReports.UI.ReportHeaderBand ReportHeader;
-        private DevExpress.XtraReports.UI.PageHeaderBand PageHeader;
-        private DevExpress.XtraReports.UI.DetailBand Detail;
-        private DevExpress.XtraReports.UI.ReportFooterBand ReportFooter;
-        private DevExpress.XtraReports.UI.XRLabel Lbl_CompName;
-        private DevExpress.XtraReports.UI.XRLabel Lbl_Title;
-        private DevExpress.XtraReports.UI.XRLabel Lbl_Period;
-        private DevExpress.XtraReports.UI.XRTable tblCaption;
-        private DevExpress.XtraReports.UI.XRTableRow rowCaption;
-        private DevExpress.XtraReports.UI.XRTable tblDetail;
-        private DevExpress.XtraReports.UI.XRTableRow rowDetail;
-        private DevExpress.XtraReports.UI.XRTableCell colTax;
-        private DevExpress.XtraReports.UI.XRTableCell colName;
-        private DevExpress.XtraReports.UI.XRTableCell colAmount;
-        private DevExpress.XtraReports.UI.XRTableCell colRate;
-        private DevExpress.XtraReports.UI.XRTableCell colVatAmt;
-        private DevExpress.XtraReports.UI.XRTableCell colTotal;
-        private DevExpress.XtraReports.UI.XRTable tblTotal;
-        private DevExpress.XtraReports.UI.XRTableRow rowTotal;
-        private DevExpress.XtraReports.UI.XRTableCell Lbl_TotalAmt;
-        private DevExpress.XtraReports.UI.XRTableCell Lbl_TotalVat;
-        private DevExpress.XtraReports.UI.XRTableCell Lbl_TotalPay;
-
-        public saledetail_taxcode()
+        public saledetail_taxcode() : base(750F)
         {
-            InitializeComponent();
+            Column("Mã thuế", "tax_name", 0.7);
+            Column("Tên hàng", "full_name", 0.9);
+            Column("Doanh số", "amount", 0.5, "{0:n0}");
+            Column("Thuế suất", "vat_rate", 0.3, "{0:n0}%");
+            Column("Tiền thuế", "vat_amt", 0.4, "{0:n0}");
+            Column("Cộng tiền", "total_amt", 0.5, "{0:n0}");
+            Totals("amount", "vat_amt", "total_amt");
         }
 
-        private void saledetail_taxcode_BeforePrint(object sender, PrintEventArgs e)
+        internal override OleDbDataAdapter Query(OleDbConnection oConn)
         {
-            Lbl_CompName.Text = cSecurity.DecryptMd5(cSystemLib.SysVarValue("m_name").ToString(), cSecurity.passEncrypt);
-            Lbl_Title.Text = cStockLib.m_repname;
-            Lbl_Period.Text = "Từ ngày " + cSystemLib.m_frdate.ToString("dd/MM/yyyy") + " đến ngày " + cSystemLib.m_todate.ToString("dd/MM/yyyy");
             string strSQL = "SELECT tx.tax_code, tx.description AS tax_name, tx.vat_rate, ptr.goods_id, gs.full_name, SUM(ptr.amount) AS amount, "
                           + " SUM(ptr.amount) * tx.vat_rate / 100.0 AS vat_amt, SUM(ptr.amount) * (100 + tx.vat_rate) / 100.0 AS total_amt "
                           + " FROM ((tblTransaction AS ptr INNER JOIN tblGoods AS gs ON ptr.goods_id = gs.goods_id) "
                           + " INNER JOIN tblTax AS tx ON gs.tax_code = tx.tax_code) "
                           + " WHERE ptr.trans_code = '00' AND ptr.status = 1 AND ptr.tran_date >= ? AND ptr.tran_date <= ? "
                           + " GROUP BY tx.tax_code, tx.description, tx.vat_rate, ptr.goods_id, gs.full_name ORDER BY tx.tax_code, ptr.goods_id";
-            da = new OleDbDataAdapter(strSQL, oConn);
+            OleDbDataAdapter da = new OleDbDataAdapter(strSQL, oConn);
             da.SelectCommand.Parameters.AddWithValue("@frdate", cSystemLib.m_frdate.ToString("yyyy-MM-dd HH:mm:ss"));
             da.SelectCommand.Parameters.AddWithValue("@todate", cSystemLib.m_todate.ToString("yyyy-MM-dd HH:mm:ss"));
-            using (DataSet data = new DataSet())
-            {
-                da.Fill(data);
-                oConn.Close();
-                this.DataAdapter = da;
-                this.DataSource = data.Tables[0];
-                colTax.DataBindings.Add("Text", this.DataSource, "tax_name", "");
-                colName.DataBindings.Add("Text", this.DataSource, "full_name", "");
-                colAmount.DataBindings.Add("Text", this.DataSource, "amount", "{0:n0}");
-                colRate.DataBindings.Add("Text", this.DataSource, "vat_rate", "{0:n0}%");
-                colVatAmt.DataBindings.Add("Text", this.DataSource, "vat_amt", "{0:n0}");
-                colTotal.DataBindings.Add("Text", this.DataSource, "total_amt", "{0:n0}");
-                Lbl_TotalAmt.DataBindings.Add("Text", this.DataSource, "amount", "{0:n0}");
-                Lbl_TotalVat.DataBindings.Add("Text", this.DataSource, "vat_amt", "{0:n0}");
-                Lbl_TotalPay.DataBindings.Add("Text", this.DataSource, "total_amt", "{0:n0}");
-            }
+            return da;
         }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        #region Designer generated code
-
-        private static XRTableCell Cell(string text, double weight, bool number)
-        {
-            XRTableCell cell = new XRTableCell();
-            cell.Text = text;
-            cell.Weight = weight;
-            cell.TextAlignment = number ? DevExpress.XtraPrinting.TextAlignment.MiddleRight : DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            return cell;
-        }
-
-        private void InitializeComponent()
-        {
-            this.ReportHeader = new DevExpress.XtraReports.UI.ReportHeaderBand();
-            this.PageHeader = new DevExpress.XtraReports.UI.PageHeaderBand();
-            this.Detail = new DevExpress.XtraReports.UI.DetailBand();
-            this.ReportFooter = new DevExpress.XtraReports.UI.ReportFooterBand();
-            this.Lbl_CompName = new DevExpress.XtraReports.UI.XRLabel();
-            this.Lbl_Title = new DevExpress.XtraReports.UI.XRLabel();
-            this.Lbl_Period = new DevExpress.XtraReports.UI.XRLabel();
-            this.tblCaption = new DevExpress.XtraReports.UI.XRTable();
-            this.rowCaption = new DevExpress.XtraReports.UI.XRTableRow();
-            this.tblDetail = new DevExpress.XtraReports.UI.XRTable();
-            this.rowDetail = new DevExpress.XtraReports.UI.XRTableRow();
-            this.colTax = Cell("", 0.7, false);
-            this.colName = Cell("", 0.9, false);
-            this.colAmount = Cell("", 0.5, true);
-            this.colRate = Cell("", 0.3, true);
-            this.colVatAmt = Cell("", 0.4, true);
-            this.colTotal = Cell("", 0.5, true);
-            this.tblTotal = new DevExpress.XtraReports.UI.XRTable();
-            this.rowTotal = new DevExpress.XtraReports.UI.XRTableRow();
-            this.Lbl_TotalAmt = Cell("", 0.5, true);
-            this.Lbl_TotalVat = Cell("", 0.7, true);
-            this.Lbl_TotalPay = Cell("", 0.5, true);
-            // 
-            // ReportHeader
-            // 
-            this.Lbl_CompName.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
-            this.Lbl_CompName.SizeF = new System.Drawing.SizeF(1900F, 50F);
-            this.Lbl_CompName.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold);
-            this.Lbl_Title.LocationFloat = new DevExpress.Utils.PointFloat(0F, 70F);
-            this.Lbl_Title.SizeF = new System.Drawing.SizeF(1900F, 70F);
-            this.Lbl_Title.Font = new System.Drawing.Font("Tahoma", 14F, System.Drawing.FontStyle.Bold);
-            this.Lbl_Title.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopCenter;
-            this.Lbl_Period.LocationFloat = new DevExpress.Utils.PointFloat(0F, 150F);
-            this.Lbl_Period.SizeF = new System.Drawing.SizeF(1900F, 50F);
-            this.Lbl_Period.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopCenter;
-            this.ReportHeader.Controls.AddRange(new XRControl[] { this.Lbl_CompName, this.Lbl_Title, this.Lbl_Period });
-            this.ReportHeader.HeightF = 220F;
-            // 
-            // PageHeader: column captions
-            // 
-            this.rowCaption.Cells.AddRange(new XRTableCell[] { Cell("Mã thuế", 0.7, false), Cell("Tên hàng", 0.9, false),
-                Cell("Doanh số", 0.5, true), Cell("Thuế suất", 0.3, true), Cell("Tiền thuế", 0.4, true), Cell("Cộng tiền", 0.5, true) });
-            this.rowCaption.Weight = 1;
-            this.tblCaption.Rows.Add(this.rowCaption);
-            this.tblCaption.SizeF = new System.Drawing.SizeF(1900F, 50F);
-            this.tblCaption.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.PageHeader.Controls.Add(this.tblCaption);
-            this.PageHeader.HeightF = 50F;
-            // 
-            // Detail: one line a goods
-            // 
-            this.rowDetail.Cells.AddRange(new XRTableCell[] { this.colTax, this.colName, this.colAmount, this.colRate, this.colVatAmt, this.colTotal });
-            this.rowDetail.Weight = 1;
-            this.tblDetail.Rows.Add(this.rowDetail);
-            this.tblDetail.SizeF = new System.Drawing.SizeF(1900F, 45F);
-            this.Detail.Controls.Add(this.tblDetail);
-            this.Detail.HeightF = 45F;
-            // 
-            // ReportFooter: totals (the VAT total spans the rate and VAT columns)
-            // 
-            this.Lbl_TotalAmt.Summary = new XRSummary { Running = SummaryRunning.Report, FormatString = "{0:n0}" };
-            this.Lbl_TotalVat.Summary = new XRSummary { Running = SummaryRunning.Report, FormatString = "{0:n0}" };
-            this.Lbl_TotalPay.Summary = new XRSummary { Running = SummaryRunning.Report, FormatString = "{0:n0}" };
-            this.rowTotal.Cells.AddRange(new XRTableCell[] { Cell("Tổng cộng", 1.6, false), this.Lbl_TotalAmt, this.Lbl_TotalVat, this.Lbl_TotalPay });
-            this.rowTotal.Weight = 1;
-            this.tblTotal.Rows.Add(this.rowTotal);
-            this.tblTotal.SizeF = new System.Drawing.SizeF(1900F, 50F);
-            this.tblTotal.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.ReportFooter.Controls.Add(this.tblTotal);
-            this.ReportFooter.HeightF = 50F;
-            // 
-            // saledetail_taxcode
-            // 
-            this.Bands.AddRange(new Band[] { this.ReportHeader, this.PageHeader, this.Detail, this.ReportFooter });
-            this.Dpi = 254F;
-            this.ReportUnit = DevExpress.XtraReports.UI.ReportUnit.TenthsOfAMillimeter;
-            this.PaperKind = System.Drawing.Printing.PaperKind.A4;
-            this.Margins = new System.Drawing.Printing.Margins(100, 100, 100, 100);
-            this.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.saledetail_taxcode_BeforePrint);
-        }
-
-        #endregion
     }
 }

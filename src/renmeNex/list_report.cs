@@ -16,11 +16,11 @@ namespace renmeNex
         private readonly OleDbConnection oConn = new OleDbConnection(cSystemLib.strOLEDBconn);
         private readonly float width;
         protected readonly ReportHeaderBand ReportHeader = new ReportHeaderBand();
-        protected readonly PageHeaderBand PageHeader = new PageHeaderBand();
-        protected readonly DetailBand Detail = new DetailBand();
+        private readonly PageHeaderBand PageHeader = new PageHeaderBand();
+        private readonly DetailBand Detail = new DetailBand();
         protected readonly ReportFooterBand ReportFooter = new ReportFooterBand();
-        protected readonly XRLabel Lbl_CompName = new XRLabel();
-        protected readonly XRLabel Lbl_Title = new XRLabel();
+        private readonly XRLabel Lbl_CompName = new XRLabel();
+        private readonly XRLabel Lbl_Title = new XRLabel();
         protected readonly XRLabel Lbl_Period = new XRLabel();
         private readonly XRTableRow rowCaption = new XRTableRow { Weight = 1 };
         private readonly XRTableRow rowDetail = new XRTableRow { Weight = 1 };

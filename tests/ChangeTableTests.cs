@@ -78,10 +78,13 @@ namespace renmeNex.Tests
             Assert.Equal(DBNull.Value, Field<GridView>(main, "gridView1").GetRowCellValue(0, "Giờ vào"));
         }
 
-        [Fact]
-        public void Move_without_a_target_says_so_and_changes_nothing()
+        [Theory]
+        [InlineData("")]
+        [InlineData("B02")]
+        public void Move_without_a_free_target_says_so_and_changes_nothing(string target)
         {
             FrmChangeTable change = Open("B01", 1);
+            Field<TextEdit>(change, "txtNewTableid").Text = target;
             string caption = null;
             AnswerYes();
             WhenShown(f => f.Text == "Thông báo", box => { caption = box.Text; box.Close(); });
@@ -90,6 +93,8 @@ namespace renmeNex.Tests
             Assert.Equal("Thông báo", caption);
             Assert.False(change.IsDisposed);
             Assert.Equal(2L, Scalar("select count(*) from tblTableInfo where id = 'B01'"));
+            Assert.Equal(2L, Scalar("select count(*) from tblTableInfo where id = 'B02'"));
+            Assert.Equal("05/12/2026 09:10", Scalar("select check_in from tblTable where id = 'B02'"));
         }
 
         [Fact]

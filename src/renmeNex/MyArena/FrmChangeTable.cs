@@ -73,7 +73,7 @@ namespace renmeNex
             string _newTableId = this.txtNewTableid.Text.Trim();
             string _checkin = this.Lbl_CheckIn.Text;
 
-            if (this.lblNewRoom.Text == string.Empty)
+            if (this.lblNewRoom.Text == string.Empty || cCafeLib.isbusy(_newTableId))
             {
                 cSystemLib.NewMsgBox("Bạn cần phải chọn bàn chuyển đến !", 1);
                 this.txtNewTableid.Focus();

@@ -13,12 +13,12 @@ namespace renmeNex.Tests
             return string.Join(" ", values);
         }
 
-        private static void Ledger(string from, string to)
+        private static void Ledger(string from, string to, string stores = "'01','02'", int user = 1)
         {
-            cSystemLib.m_userid = 1;
+            cSystemLib.m_userid = user;
             cSystemLib.m_frdate = DateTime.Parse(from);
             cSystemLib.m_todate = DateTime.Parse(to);
-            new FrmReports().STK_GL("WHERE type IN('01','02')");
+            new FrmReports().STK_GL("WHERE type IN(" + stores + ")");
         }
 
         [Fact]
@@ -48,6 +48,18 @@ namespace renmeNex.Tests
             Assert.Equal("0 0 30 750000 20 500000", Row("K02", "NU01", "frdealer_qty,frdealer_amt," + ends));
             // before the period: NK0001 stays in the beginning
             Assert.Equal("0 150 1500000 130 1300000", Row("K02", "CF01", "frsupp_qty," + ends));
+
+            // another user's run leaves these rows as they are
+            Ledger("2026-12-01", "2026-12-05", user: 2);
+            Assert.Equal("0 150 1500000 130 1300000", Row("K02", "CF01", "frsupp_qty," + ends));
+        }
+
+        [Fact]
+        public void A_store_type_without_stores_gives_an_empty_ledger()
+        {
+            Scalar("delete from tblStore where type = '02'");
+            Ledger("2026-12-01", "2026-12-05", "'02'");
+            Assert.Equal(0L, Scalar("select count(*) from STK_GL where user_id = 1"));
         }
     }
 }

@@ -184,7 +184,7 @@ namespace renmeNex
                     id = id + "'" + ds[0].ToString().Trim() + "'" + txt_comma;
                 }
             }
-            id = id.Substring(1, id.Length - 3);
+            if (id != null) id = id.Substring(1, id.Length - 3);
                        
             //Delete from table 
             sSql = "DELETE FROM " + tbl_name + " WHERE user_id = " + cSystemLib.user_id();
@@ -248,7 +248,7 @@ namespace renmeNex
                         case "00"://Retails Sales
                             _Dl.Caption = "Giao dịch bán lẻ ...";
                             sSql = "UPDATE " + tbl_name + " SET texp_qty = texp_qty + " + DtRow["qty"] + ", texp_amt = texp_amt + " + (_amount - (_discount + _vatamt + _surplus)) +
-                                   " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' ";
+                                   " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' AND user_id = " + cSystemLib.user_id();
                             da = new OleDbDataAdapter(sSql, oConn);
                             using (DataSet dataSet = new DataSet())
                             {
@@ -258,19 +258,19 @@ namespace renmeNex
                             if (_trDate <= cSystemLib.m_todate)
                             {
                                 sSql = "UPDATE " + tbl_name + " SET rt_qty = rt_qty + " + DtRow["qty"] + ", rt_amt = rt_amt + " + (_amount - (_discount + _vatamt + _surplus)) +
-                                       " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' ";
+                                       " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' AND user_id = " + cSystemLib.user_id();
                                 cSystemLib.sQlExec(sSql);
                             }
                             break;
                         case "01"://Sales return
                             _Dl.Caption = "Giao dịch trả lại ...";
                             sSql = "UPDATE " + tbl_name + " SET timp_qty = timp_qty + " + DtRow["qty"] + ", timp_amt = timp_amt + " + (_amount - (_discount + _vatamt + _surplus)) +
-                                   " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' ";
+                                   " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' AND user_id = " + cSystemLib.user_id();
                             cSystemLib.sQlExec(sSql);
                             if (_trDate <= cSystemLib.m_todate)
                             {
                                 sSql = "UPDATE " + tbl_name + " SET rb_qty = rb_qty + " + DtRow["qty"] + ", rb_amt = rb_amt + " + (_amount - (_discount + _vatamt + _surplus)) +
-                                       " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' ";
+                                       " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' AND user_id = " + cSystemLib.user_id();
                                 cSystemLib.sQlExec(sSql);
                             }
                             break;
@@ -278,7 +278,7 @@ namespace renmeNex
 
                             _Dl.Caption = "Giao dịch nhập kho ...";
                             sSql = "UPDATE " + tbl_name + " SET timp_qty = timp_qty + " + DtRow["qty"] + ", timp_amt = timp_amt + " + _amount +
-                                   " WHERE id = '" + _imp_id + "' AND goods_id = '" + _goods_id + "' ";
+                                   " WHERE id = '" + _imp_id + "' AND goods_id = '" + _goods_id + "' AND user_id = " + cSystemLib.user_id();
                             da = new OleDbDataAdapter(sSql, oConn);
                             using (DataSet dataSet = new DataSet())
                             {
@@ -289,7 +289,7 @@ namespace renmeNex
                             if (_trDate <= cSystemLib.m_todate)
                             {
                                 sSql = "UPDATE " + tbl_name + " SET  frsupp_qty = frsupp_qty + " + DtRow["qty"] + ", frsupp_amt = frsupp_amt + " + _amount +
-                                       " WHERE id = '" + _imp_id + "' AND goods_id = '" + _goods_id + "' ";
+                                       " WHERE id = '" + _imp_id + "' AND goods_id = '" + _goods_id + "' AND user_id = " + cSystemLib.user_id();
                                 da = new OleDbDataAdapter(sSql, oConn);
                                 using (DataSet dataSet = new DataSet())
                                 {
@@ -303,7 +303,7 @@ namespace renmeNex
 
                             _Dl.Caption = "Giao dịch nhập kho ...";
                             sSql = "UPDATE " + tbl_name + " SET timp_qty = timp_qty + " + DtRow["qty"] + ", timp_amt = timp_amt + " + _amount +
-                                   " WHERE id = '" + _imp_id + "' AND goods_id = '" + _goods_id + "' ";
+                                   " WHERE id = '" + _imp_id + "' AND goods_id = '" + _goods_id + "' AND user_id = " + cSystemLib.user_id();
                             da = new OleDbDataAdapter(sSql, oConn);
                             using (DataSet dataSet = new DataSet())
                             {
@@ -313,7 +313,7 @@ namespace renmeNex
                             if (_trDate <= cSystemLib.m_todate)
                             {
                                 sSql = "UPDATE " + tbl_name + " SET  frsupp_qty = frsupp_qty + " + DtRow["qty"] + ", frsupp_amt = frsupp_amt + " + _amount +
-                                       " WHERE id = '" + _imp_id + "' AND goods_id = '" + _goods_id + "' ";
+                                       " WHERE id = '" + _imp_id + "' AND goods_id = '" + _goods_id + "' AND user_id = " + cSystemLib.user_id();
                                 da = new OleDbDataAdapter(sSql, oConn);
                                 using (DataSet dataSet = new DataSet())
                                 {
@@ -326,7 +326,7 @@ namespace renmeNex
                         case "15": // Sending back supplier
                             _Dl.Caption = "Giao dịch xuất trả ...";
                             sSql = "UPDATE " + tbl_name + " SET texp_qty = texp_qty + " + DtRow["qty"] + ", texp_amt = texp_amt + " + _amount +
-                                   " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' ";
+                                   " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' AND user_id = " + cSystemLib.user_id();
                             da = new OleDbDataAdapter(sSql, oConn);
                             using (DataSet dataSet = new DataSet())
                             {
@@ -336,7 +336,7 @@ namespace renmeNex
                             if (_trDate <= cSystemLib.m_todate)
                             {
                                 sSql = "UPDATE " + tbl_name + " SET tosupp_qty = tosupp_qty + " + DtRow["qty"] + ", tosupp_amt = tosupp_amt + " + _amount +
-                                       " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' ";
+                                       " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' AND user_id = " + cSystemLib.user_id();
                                 da = new OleDbDataAdapter(sSql, oConn);
                                 using (DataSet dataSet = new DataSet())
                                 {
@@ -350,7 +350,7 @@ namespace renmeNex
 
                             _Dl.Caption = "Giao dịch nội bộ ...";
                             sSql = "UPDATE " + tbl_name + " SET timp_qty = timp_qty + " + DtRow["qty"] + ", timp_amt = timp_amt + " + _amount +
-                                   " WHERE id = '" + _imp_id + "' AND goods_id = '" + _goods_id + "'";
+                                   " WHERE id = '" + _imp_id + "' AND goods_id = '" + _goods_id + "' AND user_id = " + cSystemLib.user_id();
                             da = new OleDbDataAdapter(sSql, oConn);
                             using (DataSet dataSet = new DataSet())
                             {
@@ -358,7 +358,7 @@ namespace renmeNex
                                 oConn.Close();
                             }
                             sSql = "UPDATE " + tbl_name + " SET texp_qty = texp_qty + " + DtRow["qty"] + ", texp_amt = texp_amt + " + _amount +
-                                       " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' ";
+                                       " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' AND user_id = " + cSystemLib.user_id();
                             da = new OleDbDataAdapter(sSql, oConn);
                             using (DataSet dataSet = new DataSet())
                             {
@@ -368,7 +368,7 @@ namespace renmeNex
                             if (_trDate <= cSystemLib.m_todate)
                             {
                                 sSql = "UPDATE " + tbl_name + " SET frstk_qty = frstk_qty + " + DtRow["qty"] + ", frstk_amt = frstk_amt + " + _amount +
-                                       " WHERE id = '" + _imp_id + "' AND goods_id = '" + _goods_id + "'";
+                                       " WHERE id = '" + _imp_id + "' AND goods_id = '" + _goods_id + "' AND user_id = " + cSystemLib.user_id();
                                 da = new OleDbDataAdapter(sSql, oConn);
                                 using (DataSet dataSet = new DataSet())
                                 {
@@ -376,7 +376,7 @@ namespace renmeNex
                                     oConn.Close();
                                 }
                                 sSql = "UPDATE " + tbl_name + " SET tostk_qty = tostk_qty + " + DtRow["qty"] + ", tostk_amt = tostk_amt + " + _amount +
-                                       " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' ";
+                                       " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' AND user_id = " + cSystemLib.user_id();
                                 da = new OleDbDataAdapter(sSql, oConn);
                                 using (DataSet dataSet = new DataSet())
                                 {
@@ -390,7 +390,7 @@ namespace renmeNex
 
                             _Dl.Caption = "Giao dịch cân đối ...";
                             sSql = "UPDATE " + tbl_name + " SET timp_qty = timp_qty + " + DtRow["qty"] + ", timp_amt = timp_amt + " + _amount +
-                                   " WHERE id = '" + _imp_id + "' AND goods_id = '" + _goods_id + "'";
+                                   " WHERE id = '" + _imp_id + "' AND goods_id = '" + _goods_id + "' AND user_id = " + cSystemLib.user_id();
                             da = new OleDbDataAdapter(sSql, oConn);
                             using (DataSet dataSet = new DataSet())
                             {
@@ -398,7 +398,7 @@ namespace renmeNex
                                 oConn.Close();
                             }
                             sSql = "UPDATE " + tbl_name + " SET texp_qty = texp_qty + " + DtRow["qty"] + ", texp_amt = texp_amt + " + _amount +
-                                       " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' ";
+                                       " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' AND user_id = " + cSystemLib.user_id();
                             da = new OleDbDataAdapter(sSql, oConn);
                             using (DataSet dataSet = new DataSet())
                             {
@@ -408,7 +408,7 @@ namespace renmeNex
                             if (_trDate <= cSystemLib.m_todate)
                             {
                                 sSql = "UPDATE " + tbl_name + " SET frwstk_qty = frwstk_qty + " + DtRow["qty"] + ", frwstk_amt = frwstk_amt + " + _amount +
-                                       " WHERE id = '" + _imp_id + "' AND goods_id = '" + _goods_id + "' ";
+                                       " WHERE id = '" + _imp_id + "' AND goods_id = '" + _goods_id + "' AND user_id = " + cSystemLib.user_id();
                                 da = new OleDbDataAdapter(sSql, oConn);
                                 using (DataSet dataSet = new DataSet())
                                 {
@@ -416,7 +416,7 @@ namespace renmeNex
                                     oConn.Close();
                                 }
                                 sSql = "UPDATE " + tbl_name + " SET towstk_qty = towstk_qty + " + DtRow["qty"] + ", towstk_amt = towstk_amt + " + _amount +
-                                       " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' ";
+                                       " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' AND user_id = " + cSystemLib.user_id();
                                 da = new OleDbDataAdapter(sSql, oConn);
                                 using (DataSet dataSet = new DataSet())
                                 {
@@ -430,7 +430,7 @@ namespace renmeNex
 
                             _Dl.Caption = "Giao dịch thanh lý ...";
                             sSql = "UPDATE " + tbl_name + " SET texp_qty = texp_qty + " + DtRow["qty"] + ", texp_amt = texp_amt + " + _amount +
-                                   " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' ";
+                                   " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' AND user_id = " + cSystemLib.user_id();
                             da = new OleDbDataAdapter(sSql, oConn);
                             using (DataSet dataSet = new DataSet())
                             {
@@ -440,7 +440,7 @@ namespace renmeNex
                             if (_trDate <= cSystemLib.m_todate)
                             {
                                 sSql = "UPDATE " + tbl_name + " SET toowner_qty = toowner_qty + " + DtRow["qty"] + ", toowner_amt = toowner_amt + " + _amount +
-                                       " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' ";
+                                       " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' AND user_id = " + cSystemLib.user_id();
                                 da = new OleDbDataAdapter(sSql, oConn);
                                 using (DataSet dataSet = new DataSet())
                                 {
@@ -454,7 +454,7 @@ namespace renmeNex
 
                             _Dl.Caption = "Giao dịch bán buôn ...";
                             sSql = "UPDATE " + tbl_name + " SET texp_qty = texp_qty + " + DtRow["qty"] + ", texp_amt = texp_amt + " + _amount +
-                                   " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' ";
+                                   " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' AND user_id = " + cSystemLib.user_id();
                             da = new OleDbDataAdapter(sSql, oConn);
                             using (DataSet dataSet = new DataSet())
                             {
@@ -464,7 +464,7 @@ namespace renmeNex
                             if (_trDate <= cSystemLib.m_todate)
                             {
                                 sSql = "UPDATE " + tbl_name + " SET todealer_qty = todealer_qty + " + DtRow["qty"] + ", todealer_amt = todealer_amt + " + _amount +
-                                       " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' ";
+                                       " WHERE id = '" + _exp_id + "' AND goods_id = '" + _goods_id + "' AND user_id = " + cSystemLib.user_id();
                                 da = new OleDbDataAdapter(sSql, oConn);
                                 using (DataSet dataSet = new DataSet())
                                 {
@@ -478,7 +478,7 @@ namespace renmeNex
 
                             _Dl.Caption = "Giao dịch từ đại lý ...";
                             sSql = "UPDATE " + tbl_name + " SET timp_qty = timp_qty + " + DtRow["qty"] + ", timp_amt = timp_amt + " + _amount +
-                                   " WHERE id = '" + _imp_id + "' AND goods_id = '" + _goods_id + "' ";
+                                   " WHERE id = '" + _imp_id + "' AND goods_id = '" + _goods_id + "' AND user_id = " + cSystemLib.user_id();
                             da = new OleDbDataAdapter(sSql, oConn);
                             using (DataSet dataSet = new DataSet())
                             {
@@ -488,7 +488,7 @@ namespace renmeNex
                             if (_trDate <= cSystemLib.m_todate)
                             {
                                 sSql = "UPDATE " + tbl_name + " SET frdealer_qty = frdealer_qty + " + DtRow["qty"] + ", frdealer_amt = frdealer_amt + " + _amount +
-                                       " WHERE id = '" + _imp_id + "' AND goods_id = '" + _goods_id + "' ";
+                                       " WHERE id = '" + _imp_id + "' AND goods_id = '" + _goods_id + "' AND user_id = " + cSystemLib.user_id();
                                 da = new OleDbDataAdapter(sSql, oConn);
                                 using (DataSet dataSet = new DataSet())
                                 {
@@ -503,7 +503,7 @@ namespace renmeNex
             }
             _Dl.Close();
             //Calculate end qty and amt
-            sSql = "UPDATE " + tbl_name + " SET beg_qty = tend_qty + texp_qty - timp_qty, beg_amt = tend_amt + texp_amt - timp_amt";
+            sSql = "UPDATE " + tbl_name + " SET beg_qty = tend_qty + texp_qty - timp_qty, beg_amt = tend_amt + texp_amt - timp_amt WHERE user_id = " + cSystemLib.user_id();
             da = new OleDbDataAdapter(sSql, oConn);
             using (DataSet dataSet = new DataSet())
             {
@@ -513,7 +513,7 @@ namespace renmeNex
             sSql = "UPDATE " + tbl_name + " SET end_qty = beg_qty + (frsupp_qty + frdealer_qty + frstk_qty + frwstk_qty + rb_qty) - " +
                       "(tosupp_qty + todealer_qty + tostk_qty + towstk_qty + toowner_qty + rt_qty)," +
                       "end_amt = beg_amt + (frsupp_amt + frdealer_amt + frstk_amt + frwstk_amt + rb_amt) - " +
-                      "(tosupp_amt + todealer_amt + tostk_amt + towstk_amt + toowner_amt + rt_amt)";
+                      "(tosupp_amt + todealer_amt + tostk_amt + towstk_amt + toowner_amt + rt_amt) WHERE user_id = " + cSystemLib.user_id();
             da = new OleDbDataAdapter(sSql, oConn);
             using (DataSet dataSet = new DataSet())
             {

@@ -182,7 +182,7 @@ namespace renmeNex
 			this.grpTax.Visible = (cSystemLib.CdblNew(this.lblVatAmt.Text) != 0.0);
 			this.grpDiscount.Visible = (cSystemLib.CdblNew(this.Lbl_Discamt.Text) != 0.0);
 			this.grpSubTotal.Visible = (cSystemLib.CdblNew(this.lblFeeAmt.Text) + cSystemLib.CdblNew(this.lblVatAmt.Text) + cSystemLib.CdblNew(this.Lbl_Discamt.Text) != 0.0);
-			sSql = "SELECT [trans_num],[frcustomer], [frcustomer] - [amount] AS payback FROM [tblTransValue] WHERE trans_num = ? ";
+			sSql = "SELECT [trans_num],[frcustomer], [frcustomer] - [amount] - [fee_amt] - [vat_amt] AS payback FROM [tblTransValue] WHERE trans_num = ? ";
 			this.da = new OleDbDataAdapter(sSql, this.oConn);
 			this.da.SelectCommand.Parameters.AddWithValue("@trans_num", cStockLib.m_trannum ?? string.Empty);
 			using (DataSet ds2 = new DataSet())

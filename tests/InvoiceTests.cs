@@ -49,6 +49,10 @@ namespace renmeNex.Tests
             Assert.Contains("Thuế GTGT : 5,500", hd3);
             Assert.Contains("Thanh toán : 60,500", hd3);
             Assert.DoesNotContain(hd3, l => l.StartsWith("Chiết khấu") || l.StartsWith("Nhận của khách") || l.StartsWith("Trả lại"));
+
+            // the change is what the customer gave less the fee and the tax too
+            Scalar("update tblTransValue set frcustomer = 100000 where trans_num = 'HD0003'");
+            Assert.Contains("Trả lại : 39,500", Print("HD0003", new inv800()));
         }
 
         [Fact]
@@ -62,6 +66,8 @@ namespace renmeNex.Tests
             Assert.Contains("Thanh toán : 65,000", lines);
             Assert.DoesNotContain(lines, l => l.StartsWith("Tổng cộng") || l.StartsWith("Chiết khấu") || l.StartsWith("Phí dịch vụ")
                 || l.StartsWith("Thuế GTGT") || l.StartsWith("Nhận của khách"));
+            Scalar("update tblTransValue set frcustomer = 100000 where trans_num = 'HD0003'");
+            Assert.Contains("Trả lại : 39,500", Print("HD0003", new inv750()));
         }
 
         [Fact]
@@ -74,6 +80,8 @@ namespace renmeNex.Tests
             Assert.Contains("Thanh toán : 69,000", lines);
             Assert.Contains("Trả lại : 31,000", lines);
             Assert.DoesNotContain(lines, l => l.StartsWith("Thuế GTGT"));
+            Scalar("update tblTransValue set frcustomer = 100000 where trans_num = 'HD0003'");
+            Assert.Contains("Trả lại : 39,500", Print("HD0003", new temp_inv_75()));
         }
 
         [Theory]

@@ -138,7 +138,7 @@ namespace renmeNex
             grpSubTotal.Visible = !((cSystemLib.CdblNew(lblFeeAmt.Text) + cSystemLib.CdblNew(lblVatAmt.Text) + cSystemLib.CdblNew(Lbl_Discamt.Text)) == 0);
 
 
-            strSQL = "SELECT [trans_num],[frcustomer], [frcustomer] - [amount] AS payback FROM [tblTransValue] WHERE trans_num = ? ";
+            strSQL = "SELECT [trans_num],[frcustomer], [frcustomer] - [amount] - [fee_amt] - [vat_amt] AS payback FROM [tblTransValue] WHERE trans_num = ? ";
             da = new OleDbDataAdapter(strSQL, oConn);
             da.SelectCommand.Parameters.AddWithValue("@trans_num", cStockLib.m_trannum ?? "");
             using (DataSet data = new DataSet())

@@ -123,7 +123,7 @@ namespace renmeNex
             grpDiscount.Visible = (cSystemLib.CdblNew(Lbl_Discamt.Text) != 0);
             grpSubTotal.Visible = (cSystemLib.CdblNew(lblFeeAmt.Text) + cSystemLib.CdblNew(lblVatAmt.Text) + cSystemLib.CdblNew(Lbl_Discamt.Text)) != 0;
 
-            sql = "SELECT [trans_num],[frcustomer], [frcustomer] - [amount] AS payback FROM [tblTransValue] WHERE trans_num = ? ";
+            sql = "SELECT [trans_num],[frcustomer], [frcustomer] - [amount] - [fee_amt] - [vat_amt] AS payback FROM [tblTransValue] WHERE trans_num = ? ";
             da = new OleDbDataAdapter(sql, oConn);
             da.SelectCommand.Parameters.AddWithValue("@trannum", cStockLib.m_trannum ?? string.Empty);
             using (System.Data.DataSet ds3 = new System.Data.DataSet())

@@ -69,11 +69,11 @@ namespace renmeNex.Tests
         {
             Assert.True(cCafeLib.isbusy("B01"));
             Assert.True(cCafeLib.isaddfood("B01"));
-            Assert.False(cCafeLib.isbookeded("B01"));
-            Assert.True(cCafeLib.isbookeded("B03"));
+            Assert.False(cCafeLib.isbooked("B01"));
+            Assert.True(cCafeLib.isbooked("B03"));
             Assert.False(cCafeLib.isbusy("B03"));
             Assert.False(cCafeLib.isaddfood("B03"));
-            Assert.False(cCafeLib.isbusy("B04") || cCafeLib.isbookeded("B04") || cCafeLib.isaddfood("B04"));
+            Assert.False(cCafeLib.isbusy("B04") || cCafeLib.isbooked("B04") || cCafeLib.isaddfood("B04"));
 
             cSystemLib.sQlExec("update tblTable set isbusy = 1 where id = 'B04'");
             cSystemLib.sQlExec("update tblTable set status = 0 where id = 'B03'");

@@ -23,7 +23,7 @@ namespace renmeNex
             base.Close();
         }
 
-        private void FrmChangeRoom_Load(object sender, EventArgs e)
+        private void FrmChangeTable_Load(object sender, EventArgs e)
         {
             this.Text = "ESC-Thoát";
             this.lblTableId.Text = cKaraoke.m_roomid;
@@ -69,7 +69,7 @@ namespace renmeNex
         private void btnChange_Click(object sender, EventArgs e)
         {
             if (cSystemLib.NewMsgBox("Bạn có chắc chắn không ?", 2) != 1) return;
-            string _olaTableId = _tableid;
+            string _oldTableId = _tableid;
             string _newTableId = this.txtNewTableid.Text.Trim();
             string _checkin = this.Lbl_CheckIn.Text;
 
@@ -80,7 +80,7 @@ namespace renmeNex
                 return;
             }
 
-            sSql = "update tblTableInfo set id = '" + SqlText(_newTableId) + "' where id = '" + SqlText(_olaTableId) + "' ";
+            sSql = "update tblTableInfo set id = '" + SqlText(_newTableId) + "' where id = '" + SqlText(_oldTableId) + "' ";
             da = new System.Data.OleDb.OleDbDataAdapter(sSql, oConn);
             using (System.Data.DataSet ds = new System.Data.DataSet())
             {
@@ -94,7 +94,7 @@ namespace renmeNex
                 da.Fill(ds); oConn.Close();
             }
 
-            sSql = "update tbltable set isbusy = 0 where id = '" + SqlText(_olaTableId) + "'";
+            sSql = "update tbltable set isbusy = 0 where id = '" + SqlText(_oldTableId) + "'";
             da = new System.Data.OleDb.OleDbDataAdapter(sSql, oConn);
             using (System.Data.DataSet ds = new System.Data.DataSet())
             {
@@ -111,7 +111,6 @@ namespace renmeNex
                 AdminFrm.ShowDialog(); if (!FrmAdminConfirm._allower) return;
             }
             if (cSystemLib.NewMsgBox("Bạn có chắc chắn không ?", 2) != 1) return;
-            string _tableid = this._tableid;
             try
             {
                 sSql = "DELETE from tbltableInfo where id = '" + SqlText(_tableid) + "' ";
@@ -352,7 +351,7 @@ namespace renmeNex
             base.Name = "FrmChangeTable";
             base.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "FrmChangeTable";
-            base.Load += new EventHandler(this.FrmChangeRoom_Load);
+            base.Load += new EventHandler(this.FrmChangeTable_Load);
             ((System.ComponentModel.ISupportInitialize)(this.txtNewTableid.Properties)).EndInit();
             base.ResumeLayout(false);
             base.PerformLayout();

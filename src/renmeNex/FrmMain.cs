@@ -50,7 +50,7 @@ namespace renmeNex
             cKaraoke.m_roomid = _id == null ? null : _id.ToString();
             this.btnChangeTable.Enabled = cKaraoke.m_roomid != null && cCafeLib.isbusy(cKaraoke.m_roomid);
             if (cKaraoke.m_roomid == null) { this.lblState.Text = string.Empty; return; }
-            string _state = cCafeLib.isbusy(cKaraoke.m_roomid) ? "Có khách" : cCafeLib.isbookeded(cKaraoke.m_roomid) ? "Khách đặt" : "Bàn trống";
+            string _state = cCafeLib.isbusy(cKaraoke.m_roomid) ? "Có khách" : cCafeLib.isbooked(cKaraoke.m_roomid) ? "Khách đặt" : "Bàn trống";
             this.lblState.Text = "Bàn " + cKaraoke.m_roomid + " : " + _state + (cCafeLib.isaddfood(cKaraoke.m_roomid) ? ", đã gọi món" : ", chưa gọi món");
         }
 

@@ -73,7 +73,7 @@ namespace renmeNex
         /// </summary>
         /// <param name="_roomid"></param>
         /// <returns></returns>
-        public static bool isbookeded(string _roomid)
+        public static bool isbooked(string _roomid)
         {
             sSql = "select isbooked from tblTable where id = '" + SqlText(_roomid) + "' and isbooked = 1";
             da = new System.Data.OleDb.OleDbDataAdapter(sSql, oConn);

@@ -37,7 +37,6 @@ namespace System.Data.OleDb
 
     internal class OleDbCommand : IDisposable
     {
-        public OleDbCommand() { }
         public OleDbCommand(string commandText, OleDbConnection connection)
         {
             CommandText = commandText; Connection = connection;

@@ -34,54 +34,40 @@ namespace renmeNex
         {
             sSql = "update tblReports set checked = 0";
             da = new OleDbDataAdapter(sSql, oConn);
-            
-			string str2 = null;
             using (DataSet dataSet = new DataSet())
             {
                 da.Fill(dataSet);
                 oConn.Close();
             }
-            str2 = null;
             da = new OleDbDataAdapter("Select * from tblUser where id = " + cSystemLib.user_id(), oConn);
             DataTable dataTable = new DataTable();
             da.Fill(dataTable);
-            str2 = cSecurity.SimpleCrypt(dataTable.Rows[0]["rpright"].ToString());
-            str2.ToCharArray();
+            string rights = cSecurity.SimpleCrypt(dataTable.Rows[0]["rpright"].ToString());
             int index = 0;
-            string[] arystr = str2.Split(new char[] { ';' });
-            string str = null;
-            string str3 = null;
-            for (index = 0; index <= (arystr.Length - 2); index++)
+            string[] reportIds = rights.Split(new char[] { ';' });
+            string reportId = null;
+            for (index = 0; index <= (reportIds.Length - 2); index++)
             {
-                str = arystr[index].ToString();
-                for (int i = index + 1; i <= (arystr.Length - 1); i++)
+                reportId = reportIds[index];
+                for (int i = index + 1; i <= (reportIds.Length - 1); i++)
                 {
-                    str3 = arystr[i].ToString();
-                    if (str == str3)
+                    if (reportId == reportIds[i])
                     {
-                        arystr[i] = "";
+                        reportIds[i] = "";
                     }
                 }
             }
 
-            int num3 = arystr.Length;
-            string s = null;
-            DataTable table2 = new DataTable();
-            for (index = 0; index <= (num3 - 1); index++)
+            for (index = 0; index <= (reportIds.Length - 1); index++)
             {
-                s = arystr[index].ToString();
-                if (!string.IsNullOrEmpty(s))
+                reportId = reportIds[index];
+                if (!string.IsNullOrEmpty(reportId))
                 {
-                    DataSet set2 = new DataSet();
-                    using (OleDbCommand command = new OleDbCommand())
-                    {
-
-                    }
-                    OleDbDataAdapter adapter2 = new OleDbDataAdapter(" Update tblReports set checked = 1 where [idx] = " + int.Parse(s), oConn);
-                    adapter2.Fill(set2);
+                    DataSet dataSet = new DataSet();
+                    OleDbDataAdapter adapter = new OleDbDataAdapter(" Update tblReports set checked = 1 where [idx] = " + int.Parse(reportId), oConn);
+                    adapter.Fill(dataSet);
                 }
             }
-
         }
 
         #endregion
@@ -106,8 +92,7 @@ namespace renmeNex
             this.gridView1.Columns["dep_code"].Visible = false;
             this.gridView1.Columns["status"].Visible = false;
 
-            StyleFormatCondition styleFormat = null;
-            styleFormat = new StyleFormatCondition(DevExpress.XtraGrid.FormatConditionEnum.Equal, this.gridView1.Columns["Trạng thái"],null,false);
+            StyleFormatCondition styleFormat = new StyleFormatCondition(DevExpress.XtraGrid.FormatConditionEnum.Equal, this.gridView1.Columns["Trạng thái"],null,false);
             styleFormat.Appearance.ForeColor = System.Drawing.Color.Gray;
             this.gridView1.FormatConditions.Add(styleFormat);
             styleFormat.ApplyToRow = true;
@@ -179,9 +164,9 @@ namespace renmeNex
                 da.Fill(dt_store);
                 oConn.Close();
 
-                foreach (DataRow ds in dt_store.Rows)
+                foreach (DataRow store in dt_store.Rows)
                 {
-                    id = id + "'" + ds[0].ToString().Trim() + "'" + txt_comma;
+                    id = id + "'" + store[0].ToString().Trim() + "'" + txt_comma;
                 }
             }
             if (id != null) id = id.Substring(1, id.Length - 3);

@@ -92,18 +92,17 @@ namespace renmeNex
 
             da = new OleDbDataAdapter(sql, oConn);
             da.SelectCommand.Parameters.AddWithValue("@trannum", cStockLib.m_trannum ?? string.Empty);
-            using (System.Data.DataSet ds2 = new System.Data.DataSet())
+            using (System.Data.DataSet ds = new System.Data.DataSet())
             {
-                da.Fill(ds2);
+                da.Fill(ds);
                 oConn.Close();
                 DataAdapter = da;
-                DataSource = ds2.Tables[0];
-                var aa = string.Format("{0:dd/MM/yyy}", DateTime.Parse(ds2.Tables[0].Rows[0]["tran_date"].ToString()));
-                Lbl_roomId.Text = ds2.Tables[0].Rows[0]["table_id"].ToString();
-                Lbl_TimeIn.Text = ds2.Tables[0].Rows[0]["time_in"].ToString();
-                Lbl_TranDate.Text = String.Format("{0:dd/MM/yyyy}", ds2.Tables[0].Rows[0]["tran_date"]);
-                Lbl_TranTime.Text = ds2.Tables[0].Rows[0]["tran_time"].ToString();
-                Lbl_UserName.Text = ds2.Tables[0].Rows[0]["Name"].ToString();
+                DataSource = ds.Tables[0];
+                Lbl_roomId.Text = ds.Tables[0].Rows[0]["table_id"].ToString();
+                Lbl_TimeIn.Text = ds.Tables[0].Rows[0]["time_in"].ToString();
+                Lbl_TranDate.Text = String.Format("{0:dd/MM/yyyy}", ds.Tables[0].Rows[0]["tran_date"]);
+                Lbl_TranTime.Text = ds.Tables[0].Rows[0]["tran_time"].ToString();
+                Lbl_UserName.Text = ds.Tables[0].Rows[0]["Name"].ToString();
                 colName.DataBindings.Add("Text", DataSource, "full_name");
                 colQty.DataBindings.Add("Text", DataSource, "qty", "{0:n0}");
                 colPrice.DataBindings.Add("Text", DataSource, "price", "{0:n0}");
@@ -113,10 +112,10 @@ namespace renmeNex
                 summary.Running = SummaryRunning.Report;
                 summary.FormatString = "{0:n0}";
                 Lbl_TotalAmt.Summary = summary;
-                Lbl_Discamt.Text = String.Format("{0:n0}", ds2.Tables[0].Rows[0]["discamt"]);
-                lblVatAmt.Text = String.Format("{0:n0}", ds2.Tables[0].Rows[0]["vat_amt"]);
-                lblFeeAmt.Text = String.Format("{0:n0}", ds2.Tables[0].Rows[0]["fee_amt"]);
-                Lbl_PayAmt.Text = String.Format("{0:n0}", ds2.Tables[0].Rows[0]["lastamt"]);
+                Lbl_Discamt.Text = String.Format("{0:n0}", ds.Tables[0].Rows[0]["discamt"]);
+                lblVatAmt.Text = String.Format("{0:n0}", ds.Tables[0].Rows[0]["vat_amt"]);
+                lblFeeAmt.Text = String.Format("{0:n0}", ds.Tables[0].Rows[0]["fee_amt"]);
+                Lbl_PayAmt.Text = String.Format("{0:n0}", ds.Tables[0].Rows[0]["lastamt"]);
             }
             grpFee.Visible = (cSystemLib.CdblNew(lblFeeAmt.Text) != 0);
             grpTax.Visible = (cSystemLib.CdblNew(lblVatAmt.Text) != 0);
@@ -126,15 +125,15 @@ namespace renmeNex
             sql = "SELECT [trans_num],[frcustomer], [frcustomer] - [amount] - [fee_amt] - [vat_amt] AS payback FROM [tblTransValue] WHERE trans_num = ? ";
             da = new OleDbDataAdapter(sql, oConn);
             da.SelectCommand.Parameters.AddWithValue("@trannum", cStockLib.m_trannum ?? string.Empty);
-            using (System.Data.DataSet ds3 = new System.Data.DataSet())
+            using (System.Data.DataSet ds = new System.Data.DataSet())
             {
-                da.Fill(ds3);
+                da.Fill(ds);
                 oConn.Close();
-                if (cSystemLib.ObjCdbl(ds3.Tables[0].Rows[0]["frcustomer"]) != 0)
+                if (cSystemLib.ObjCdbl(ds.Tables[0].Rows[0]["frcustomer"]) != 0)
                 {
                     grpFrCus.Visible = true;
-                    Txt_FrCustomer.Text = String.Format("{0:n0}", ds3.Tables[0].Rows[0]["frcustomer"]);
-                    Txt_PayBack.Text = String.Format("{0:n0}", ds3.Tables[0].Rows[0]["payback"]);
+                    Txt_FrCustomer.Text = String.Format("{0:n0}", ds.Tables[0].Rows[0]["frcustomer"]);
+                    Txt_PayBack.Text = String.Format("{0:n0}", ds.Tables[0].Rows[0]["payback"]);
                 }
             }
         }
@@ -266,7 +265,7 @@ namespace renmeNex
             // colName
             // 
             this.colName.BorderDashStyle = DevExpress.XtraPrinting.BorderDashStyle.Dot;
-            this.colName.Borders = ((DevExpress.XtraPrinting.BorderSide)(BorderSide.Left));
+            this.colName.Borders = BorderSide.Left;
             this.colName.Dpi = 254F;
             this.colName.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.colName.Name = "colName";
@@ -282,7 +281,7 @@ namespace renmeNex
             // colPrice
             // 
             this.colPrice.BorderDashStyle = DevExpress.XtraPrinting.BorderDashStyle.Dot;
-            this.colPrice.Borders = ((DevExpress.XtraPrinting.BorderSide)(BorderSide.Left));
+            this.colPrice.Borders = BorderSide.Left;
             this.colPrice.Dpi = 254F;
             this.colPrice.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.colPrice.Name = "colPrice";
@@ -300,7 +299,7 @@ namespace renmeNex
             // colQty
             // 
             this.colQty.BorderDashStyle = DevExpress.XtraPrinting.BorderDashStyle.Dot;
-            this.colQty.Borders = ((DevExpress.XtraPrinting.BorderSide)(BorderSide.Left));
+            this.colQty.Borders = BorderSide.Left;
             this.colQty.Dpi = 254F;
             this.colQty.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.colQty.Name = "colQty";
@@ -318,7 +317,7 @@ namespace renmeNex
             // colAmount
             // 
             this.colAmount.BorderDashStyle = DevExpress.XtraPrinting.BorderDashStyle.Dot;
-            this.colAmount.Borders = ((DevExpress.XtraPrinting.BorderSide)(BorderSide.Left|BorderSide.Right));
+            this.colAmount.Borders = BorderSide.Left | BorderSide.Right;
             this.colAmount.Dpi = 254F;
             this.colAmount.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.colAmount.Name = "colAmount";
@@ -354,7 +353,7 @@ namespace renmeNex
             // xrLabel8
             // 
             this.xrLabel8.BorderDashStyle = DevExpress.XtraPrinting.BorderDashStyle.Dot;
-            this.xrLabel8.Borders = ((DevExpress.XtraPrinting.BorderSide)(BorderSide.Top));
+            this.xrLabel8.Borders = BorderSide.Top;
             this.xrLabel8.Dpi = 254F;
             this.xrLabel8.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.xrLabel8.LocationFloat = new DevExpress.Utils.PointFloat(45.53998F, 0F);
@@ -802,7 +801,7 @@ namespace renmeNex
             // 
             this.xrTableCell4.BackColor = System.Drawing.Color.White;
             this.xrTableCell4.BorderDashStyle = DevExpress.XtraPrinting.BorderDashStyle.Dot;
-            this.xrTableCell4.Borders = ((DevExpress.XtraPrinting.BorderSide)(BorderSide.Left | BorderSide.Top | BorderSide.Bottom));
+            this.xrTableCell4.Borders = BorderSide.Left | BorderSide.Top | BorderSide.Bottom;
             this.xrTableCell4.Dpi = 254F;
             this.xrTableCell4.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.xrTableCell4.ForeColor = System.Drawing.Color.Black;
@@ -821,7 +820,7 @@ namespace renmeNex
             // 
             this.xrTableCell5.BackColor = System.Drawing.Color.White;
             this.xrTableCell5.BorderDashStyle = DevExpress.XtraPrinting.BorderDashStyle.Dot;
-            this.xrTableCell5.Borders = ((DevExpress.XtraPrinting.BorderSide)(BorderSide.Left | BorderSide.Top | BorderSide.Bottom));
+            this.xrTableCell5.Borders = BorderSide.Left | BorderSide.Top | BorderSide.Bottom;
             this.xrTableCell5.Dpi = 254F;
             this.xrTableCell5.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.xrTableCell5.ForeColor = System.Drawing.Color.Black;
@@ -840,7 +839,7 @@ namespace renmeNex
             // 
             this.xrTableCell7.BackColor = System.Drawing.Color.White;
             this.xrTableCell7.BorderDashStyle = DevExpress.XtraPrinting.BorderDashStyle.Dot;
-            this.xrTableCell7.Borders = ((DevExpress.XtraPrinting.BorderSide)(BorderSide.Left | BorderSide.Top | BorderSide.Bottom));
+            this.xrTableCell7.Borders = BorderSide.Left | BorderSide.Top | BorderSide.Bottom;
             this.xrTableCell7.Dpi = 254F;
             this.xrTableCell7.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.xrTableCell7.ForeColor = System.Drawing.Color.Black;
@@ -859,7 +858,7 @@ namespace renmeNex
             // 
             this.xrTableCell6.BackColor = System.Drawing.Color.White;
             this.xrTableCell6.BorderDashStyle = DevExpress.XtraPrinting.BorderDashStyle.Dot;
-            this.xrTableCell6.Borders = ((DevExpress.XtraPrinting.BorderSide)(BorderSide.Left | BorderSide.Right | BorderSide.Top | BorderSide.Bottom));
+            this.xrTableCell6.Borders = BorderSide.Left | BorderSide.Right | BorderSide.Top | BorderSide.Bottom;
             this.xrTableCell6.Dpi = 254F;
             this.xrTableCell6.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
             this.xrTableCell6.ForeColor = System.Drawing.Color.Black;

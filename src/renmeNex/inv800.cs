@@ -72,7 +72,7 @@ namespace renmeNex
         private DevExpress.XtraReports.UI.XRLine xrLine2;
         private DevExpress.XtraReports.UI.GroupFooterBand grpFrCus;
         private DevExpress.XtraReports.UI.XRLine xrLine3;
-        private DevExpress.XtraReports.UI.XRLabel txtWeb;
+        private DevExpress.XtraReports.UI.XRLabel txtVatNum;
         private System.ComponentModel.IContainer components = null;
         private OleDbConnection oConn = new OleDbConnection(cSystemLib.strOLEDBconn);
 
@@ -87,7 +87,7 @@ namespace renmeNex
             Lbl_CompName.Text = cSecurity.DecryptMd5(cSystemLib.SysVarValue("m_name").ToString(), cSecurity.passEncrypt);
             Lbl_CompAddress.Text = cSecurity.DecryptMd5(cSystemLib.SysVarValue("m_address").ToString(), cSecurity.passEncrypt);
             Lbl_CompPhone.Text = cSecurity.DecryptMd5(cSystemLib.SysVarValue("m_phone").ToString(), cSecurity.passEncrypt);
-            txtWeb.Text = cSecurity.DecryptMd5(cSystemLib.SysVarValue("m_vatnum").ToString(), cSecurity.passEncrypt);
+            txtVatNum.Text = cSecurity.DecryptMd5(cSystemLib.SysVarValue("m_vatnum").ToString(), cSecurity.passEncrypt);
             Lbl_TransNum.Text = cStockLib.m_trannum;
             grpDiscount.Visible = false;
             grpFee.Visible = false;
@@ -112,7 +112,6 @@ namespace renmeNex
                 this.DataAdapter = da;
                 this.DataSource = data.Tables[0];
 
-                string tran_date = string.Format("{0:dd/MM/yyy}", DateTime.Parse(data.Tables[0].Rows[0]["tran_date"].ToString()));
                 Lbl_roomId.Text = data.Tables[0].Rows[0]["table_id"].ToString();
                 Lbl_TimeIn.Text = data.Tables[0].Rows[0]["time_in"].ToString();
                 Lbl_TranDate.Text = string.Format("{0:dd/MM/yyyy}", data.Tables[0].Rows[0]["tran_date"]);
@@ -232,7 +231,7 @@ namespace renmeNex
             this.topMarginBand1 = new DevExpress.XtraReports.UI.TopMarginBand();
             this.bottomMarginBand1 = new DevExpress.XtraReports.UI.BottomMarginBand();
             this.PageHeader = new DevExpress.XtraReports.UI.PageHeaderBand();
-            this.txtWeb = new DevExpress.XtraReports.UI.XRLabel();
+            this.txtVatNum = new DevExpress.XtraReports.UI.XRLabel();
             this.grpSubTotal = new DevExpress.XtraReports.UI.GroupFooterBand();
             this.grpDiscount = new DevExpress.XtraReports.UI.GroupFooterBand();
             this.grpFee = new DevExpress.XtraReports.UI.GroupFooterBand();
@@ -933,7 +932,7 @@ namespace renmeNex
             // PageHeader
             // 
             this.PageHeader.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
-            this.txtWeb,
+            this.txtVatNum,
             this.Lbl_CompName,
             this.Lbl_CompPhone,
             this.Lbl_CompAddress,
@@ -954,18 +953,18 @@ namespace renmeNex
             this.PageHeader.HeightF = 478.9466F;
             this.PageHeader.Name = "PageHeader";
             // 
-            // txtWeb
+            // txtVatNum
             // 
-            this.txtWeb.Dpi = 254F;
-            this.txtWeb.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular);
-            this.txtWeb.LocationFloat = new DevExpress.Utils.PointFloat(25F, 129.8833F);
-            this.txtWeb.Name = "txtWeb";
-            this.txtWeb.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
-            this.txtWeb.SizeF = new System.Drawing.SizeF(625F, 43.18001F);
-            this.txtWeb.StylePriority.UseFont = false;
-            this.txtWeb.StylePriority.UseTextAlignment = false;
-            this.txtWeb.Text = "84-00-55500100/00-5550100";
-            this.txtWeb.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopCenter;
+            this.txtVatNum.Dpi = 254F;
+            this.txtVatNum.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular);
+            this.txtVatNum.LocationFloat = new DevExpress.Utils.PointFloat(25F, 129.8833F);
+            this.txtVatNum.Name = "txtVatNum";
+            this.txtVatNum.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.txtVatNum.SizeF = new System.Drawing.SizeF(625F, 43.18001F);
+            this.txtVatNum.StylePriority.UseFont = false;
+            this.txtVatNum.StylePriority.UseTextAlignment = false;
+            this.txtVatNum.Text = "84-00-55500100/00-5550100";
+            this.txtVatNum.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopCenter;
             // 
             // grpSubTotal
             // 

@@ -158,7 +158,6 @@ namespace renmeNex
 				this.oConn.Close();
 				base.DataAdapter = this.da;
 				base.DataSource = ds.Tables[0];
-				string time = string.Format("{0:dd/MM/yyy}", DateTime.Parse(ds.Tables[0].Rows[0]["tran_date"].ToString()));
 				this.Lbl_roomId.Text = ds.Tables[0].Rows[0]["table_id"].ToString();
 				this.Lbl_TimeIn.Text = ds.Tables[0].Rows[0]["time_in"].ToString();
 				this.Lbl_TranDate.Text = string.Format("{0:dd/MM/yyyy}", ds.Tables[0].Rows[0]["tran_date"]);
@@ -185,15 +184,15 @@ namespace renmeNex
 			sSql = "SELECT [trans_num],[frcustomer], [frcustomer] - [amount] - [fee_amt] - [vat_amt] AS payback FROM [tblTransValue] WHERE trans_num = ? ";
 			this.da = new OleDbDataAdapter(sSql, this.oConn);
 			this.da.SelectCommand.Parameters.AddWithValue("@trans_num", cStockLib.m_trannum ?? string.Empty);
-			using (DataSet ds2 = new DataSet())
+			using (DataSet ds = new DataSet())
 			{
-				this.da.Fill(ds2);
+				this.da.Fill(ds);
 				this.oConn.Close();
-				if (cSystemLib.ObjCdbl(ds2.Tables[0].Rows[0]["frcustomer"]) != 0.0)
+				if (cSystemLib.ObjCdbl(ds.Tables[0].Rows[0]["frcustomer"]) != 0.0)
 				{
 					this.grpFrCus.Visible = true;
-					this.Txt_FrCustomer.Text = string.Format("{0:n0}", ds2.Tables[0].Rows[0]["frcustomer"]);
-					this.Txt_PayBack.Text = string.Format("{0:n0}", ds2.Tables[0].Rows[0]["payback"]);
+					this.Txt_FrCustomer.Text = string.Format("{0:n0}", ds.Tables[0].Rows[0]["frcustomer"]);
+					this.Txt_PayBack.Text = string.Format("{0:n0}", ds.Tables[0].Rows[0]["payback"]);
 				}
 			}
 			this.ReportHeader.Visible = (cSystemLib.SysVarValue("m_logoshow").ToString() == "1");

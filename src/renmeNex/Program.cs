@@ -21,7 +21,7 @@ namespace renmeNex
                 string sdfFile = "";
                 for (int i = 0; i < sdfList.Length; i++)
                 {
-                    sdfFile = sdfList[i].ToString();
+                    sdfFile = sdfList[i];
                     string connString = "Data Source=" + sdfFile + ";Password='YOUR_DB_PASSWORD';Persist Security Info=False;";
                     SqlCeEngine en = new SqlCeEngine(connString);
                     en.Upgrade(connString);
@@ -56,21 +56,20 @@ namespace renmeNex
         }
         private static void getFileConfig(string _url, string _local)
         {
-            string __message = null;
-            string weburl = _url;
+            string message = null;
             System.Net.WebResponse myResponse = null;
             System.IO.StreamReader sr = null;
             try
             {
 
-                HttpWebRequest myRequest = (HttpWebRequest)WebRequest.Create(weburl);
+                HttpWebRequest myRequest = (HttpWebRequest)WebRequest.Create(_url);
                 myRequest.Method = "GET";
                 myResponse = myRequest.GetResponse();
                 sr = new System.IO.StreamReader(myResponse.GetResponseStream(), System.Text.Encoding.UTF8);
-                __message = sr.ReadToEnd();
+                message = sr.ReadToEnd();
                 using (StreamWriter outputFile = new StreamWriter(Application.StartupPath + "\\" + _local, false))
                 {
-                    outputFile.WriteLine(__message); outputFile.Close();
+                    outputFile.WriteLine(message); outputFile.Close();
                 }
 
 

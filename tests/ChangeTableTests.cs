@@ -132,5 +132,21 @@ namespace renmeNex.Tests
             Assert.Equal(items, Scalar("select count(*) from tblTableInfo where id = 'B01'"));
             Assert.Equal(busy, Scalar("select isbusy from tblTable where id = 'B01'"));
         }
+
+        [Fact]
+        public void Cancel_whose_delete_fails_says_so_and_keeps_the_table_busy()
+        {
+            Scalar("create trigger fail_delete before delete on tblTableInfo begin select raise(abort, 'database is locked'); end");
+            FrmChangeTable change = Open("B01", 1);
+            string caption = null;
+            AnswerYes();
+            WhenShown(f => f.Text == "Thông báo", box => { caption = box.Text; box.Close(); });
+            Click(change, "btnDelete");
+
+            Assert.Equal("Thông báo", caption);
+            Assert.False(change.IsDisposed);
+            Assert.Equal(2L, Scalar("select count(*) from tblTableInfo where id = 'B01'"));
+            Assert.Equal(true, Scalar("select isbusy from tblTable where id = 'B01'"));
+        }
     }
 }

@@ -122,6 +122,8 @@ namespace renmeNex
             }
             catch (Exception)
             {
+                cSystemLib.NewMsgBox("Lỗi hủy bàn, đề nghị thử lại", 1);
+                return;
             }
             sSql = "update tbltable set isbusy = 0 where id = '" + SqlText(_tableid) + "'";
             cSystemLib.sQlExec(sSql);

@@ -123,7 +123,7 @@ namespace renmeNex
                 colAmount.DataBindings.Add("Text", this.DataSource, "totalamt", "{0:n0}");
                 Lbl_TotalAmt.DataBindings.Add("Text", this.DataSource, "totalamt","{0:n0}");
                 XRSummary xrSummary1 = new XRSummary();
-                xrSummary1.Running = SummaryRunning.Page;
+                xrSummary1.Running = SummaryRunning.Report;
                 xrSummary1.FormatString = "{0:n0}";
                 this.Lbl_TotalAmt.Summary = xrSummary1;
                 Lbl_Discamt.Text = string.Format("{0:n0}", data.Tables[0].Rows[0]["discamt"]);

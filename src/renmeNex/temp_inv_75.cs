@@ -169,7 +169,7 @@ namespace renmeNex
 				this.colAmount.DataBindings.Add("Text", base.DataSource, "totalamt", "{0:n0}");
 				this.Lbl_TotalAmt.DataBindings.Add("Text", base.DataSource, "totalamt", "{0:n0}");
 				XRSummary summaryTotal = new XRSummary();
-				summaryTotal.Running = SummaryRunning.Page;
+				summaryTotal.Running = SummaryRunning.Report;
 				summaryTotal.FormatString = "{0:n0}";
 				this.Lbl_TotalAmt.Summary = summaryTotal;
 				this.Lbl_Discamt.Text = string.Format("{0:n0}", ds.Tables[0].Rows[0]["discamt"]);

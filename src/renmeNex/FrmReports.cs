@@ -144,7 +144,7 @@ namespace renmeNex
                 }
             }
             catch (Exception)
-            { }
+            { _checked = false; this.btn_Confirm.Enabled = false; }
         }
  
         public static string _trcode = null;

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Xunit;
 
 namespace renmeNex.Tests
@@ -60,6 +61,14 @@ namespace renmeNex.Tests
             Scalar("delete from tblStore where type = '02'");
             Ledger("2026-12-01", "2026-12-05", "'02'");
             Assert.Equal(0L, Scalar("select count(*) from STK_GL where user_id = 1"));
+        }
+
+        [Fact]
+        public void A_failed_calculation_closes_its_wait_dialog()
+        {
+            Scalar("create trigger fail_insert before insert on STK_GL begin select raise(abort, 'database is locked'); end");
+            Assert.ThrowsAny<Exception>(() => Ledger("2026-12-01", "2026-12-05"));
+            Assert.DoesNotContain(System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>(), f => f is DevExpress.Utils.WaitDialogForm);
         }
     }
 }

@@ -75,7 +75,7 @@ namespace renmeNex
         #region Event
         private void FrmReports_Load(object sender, EventArgs e)
         {
-            DevExpress.Utils.WaitDialogForm _Dl = new DevExpress.Utils.WaitDialogForm();
+            using DevExpress.Utils.WaitDialogForm _Dl = new DevExpress.Utils.WaitDialogForm();
             _Dl.Caption = "Xin đợi một chút ....";
             updatecheck();
             this.Text = cSystemLib.SysVarValue("m_softname").ToString();
@@ -152,7 +152,7 @@ namespace renmeNex
 
         public void STK_GL(string _cond)
         {
-            DevExpress.Utils.WaitDialogForm _Dl = new DevExpress.Utils.WaitDialogForm();
+            using DevExpress.Utils.WaitDialogForm _Dl = new DevExpress.Utils.WaitDialogForm();
             _Dl.Caption = "Xin chờ một chút ...";
             string tbl_name = "STK_GL";
             string id = null;

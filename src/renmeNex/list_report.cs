@@ -95,7 +95,7 @@ namespace renmeNex
                 Total(cell, field);
                 rowTotal.Cells.Add(cell);
             }
-            rowTotal.Cells[0].Weight = this.rowDetail.Cells.Sum(c => c.Weight) - rowTotal.Cells.Sum(c => c.Weight);
+            rowTotal.Cells[0].Weight = this.rowDetail.Cells.Sum(c => c.Weight) - rowTotal.Cells.Skip(1).Sum(c => c.Weight);
             this.ReportFooter.Controls.Add(Table(rowTotal, true));
         }
 

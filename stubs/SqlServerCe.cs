@@ -5,7 +5,7 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.SqlServerCe
 {
-    internal class SqlCeEngine
+    internal class SqlCeEngine : IDisposable
     {
         public SqlCeEngine(string connectionString) { }
 
@@ -18,5 +18,8 @@ namespace System.Data.SqlServerCe
                 cmd.ExecuteScalar();
             }
         }
+
+        // each Upgrade opens and closes its own connection: nothing is held between calls
+        public void Dispose() { }
     }
 }

@@ -23,8 +23,10 @@ namespace renmeNex
                 {
                     sdfFile = sdfList[i];
                     string connString = "Data Source=" + sdfFile + ";Password='YOUR_DB_PASSWORD';Persist Security Info=False;";
-                    SqlCeEngine en = new SqlCeEngine(connString);
-                    en.Upgrade(connString);
+                    using (SqlCeEngine en = new SqlCeEngine(connString))
+                    {
+                        en.Upgrade(connString);
+                    }
 
                 }
 

@@ -61,6 +61,7 @@ namespace renmeNex
             {
                 this.components.Dispose();
             }
+            if (disposing) this.oConn.Dispose();
             base.Dispose(disposing);
         }
 

@@ -404,6 +404,7 @@ namespace renmeNex
             {
                 components.Dispose();
             }
+            if (disposing) oConn.Dispose();
             base.Dispose(disposing);
         }
 

@@ -148,6 +148,7 @@ namespace renmeNex
             {
                 components.Dispose();
             }
+            if (disposing) oConn.Dispose();
             base.Dispose(disposing);
         }
 

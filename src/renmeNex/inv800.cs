@@ -162,6 +162,7 @@ namespace renmeNex
             {
                 components.Dispose();
             }
+            if (disposing) oConn.Dispose();
             base.Dispose(disposing);
         }
 
